@@ -312,7 +312,7 @@ namespace UnityEngine
 
 		internal static string Text(float f)
 		{
-			return Math.Round(f, 3).ToString(CultureInfo.InvariantCulture);
+			return (Math.Round(f, 3) + 0.0).ToString(CultureInfo.InvariantCulture);
 		}
 	}
 

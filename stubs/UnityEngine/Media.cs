@@ -59,7 +59,10 @@ namespace UnityEngine
 					if (source.loop)
 						source.time -= length;
 					else
+					{
 						source.isPlaying = false;
+						source.time = 0;
+					}
 				}
 			}
 		}

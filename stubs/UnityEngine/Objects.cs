@@ -93,6 +93,15 @@ namespace UnityEngine
 			return copy;
 		}
 
+		public static T[] FindObjectsOfType<T>() where T : Object
+		{
+			List<T> found = new List<T>();
+			foreach (Component c in Engine.components)
+				if (c is T && !c.destroyed)
+					found.Add(c as T);
+			return found.ToArray();
+		}
+
 		public override string ToString()
 		{
 			return name;

@@ -1390,8 +1390,8 @@ public class Play : UnityEngine.MonoBehaviour
 		Movement(UnityEngine.GameObject.Find("Game Over Exit Button(Clone)"), new UnityEngine.Vector3(-5, -2.3f, 1), 0.5f);
 		Movement(UnityEngine.GameObject.Find("Play Again Button(Clone)"), new UnityEngine.Vector3(3.5f, -2.3f, 1), 0.5f);
 		// A new high score counts only when strictly greater than highscore, which Main reads from
-		// the plain "highscore" key. The value is then stored under the current difficulty's key,
-		// and "send highscore" is raised.
+		// the current difficulty's key. The value is then stored under that key, and "send
+		// highscore" is raised.
 		if (score_int > highscore)
 		{
 			Movement(UnityEngine.GameObject.Find("New High Score(Clone)"), new UnityEngine.Vector3(-7, -22.5f, 0), 0.5f);
@@ -1561,7 +1561,9 @@ public class Play : UnityEngine.MonoBehaviour
 		yellow_cylinder_fallen = false;
 		two_cylinders = false;
 		three_cylinders = false;
-		highscore = UnityEngine.PlayerPrefs.GetInt("highscore");
+		// The score to beat is the saved high score of the difficulty being played, read as Awake
+		// reads the difficulty; if several are set, the later one wins, as in Start.
+		highscore = UnityEngine.PlayerPrefs.GetInt(UnityEngine.PlayerPrefs.GetInt("difficulty hard") == 1 ? "highscore hard" : UnityEngine.PlayerPrefs.GetInt("difficulty medium", 1) == 1 ? "highscore medium" : "highscore easy");
 		red_cylinder_halo = UnityEngine.GameObject.Find("Red Cylinder Halo");
 		green_cylinder_halo = UnityEngine.GameObject.Find("Green Cylinder Halo");
 		blue_cylinder_halo = UnityEngine.GameObject.Find("Blue Cylinder Halo");

@@ -152,7 +152,7 @@ public class Statistics : MonoBehaviour
 		gui_skin.label.fontSize = Screen.height/19;
 		gui_skin.label.fontStyle = FontStyle.Normal;
 		GUI.Label(new Rect(Screen.width/1.83f, Screen.height/3, 1000, 500), "" +
-			PlayerPrefs.GetInt("highscore high"));
+			PlayerPrefs.GetInt("highscore hard"));
 		
 		
 		

@@ -28,6 +28,35 @@ sealed class Launch
 	}
 
 	/// <summary>
+	/// A game started from the menu with the tutorial off, 5.5 s after the click: play is on.
+	/// </summary>
+	public static Launch Playing(string saved = "", int seed = 1)
+	{
+		Launch game = new Launch("tutorial toggle slider value=0; " + saved, seed);
+		game.Run("wait 1.1", "click Menu Play Button", "wait 5.5");
+		return game;
+	}
+
+	/// <summary>
+	/// Runs frames until the spawn loop makes a new ball, and returns it.
+	/// </summary>
+	public GameObject NextBall()
+	{
+		GameObject last = Play.clone;
+		while (Play.clone == last)
+			Engine.Frame();
+		return Play.clone;
+	}
+
+	/// <summary>
+	/// A copy of a ball template put at (x, y) on the balls' plane.
+	/// </summary>
+	public GameObject Place(string ball, float x, float y)
+	{
+		return (GameObject)UnityEngine.Object.Instantiate(GameObject.Find(ball), new Vector3(x, y, 11), Quaternion.identity);
+	}
+
+	/// <summary>
 	/// Runs the commands and returns what they printed.
 	/// </summary>
 	public string Run(params string[] commands)

@@ -39,9 +39,10 @@ public class Host
 				return;
 			case "click":
 				GameObject target = GameObject.Find(rest);
-				if (!target)
+				Vector3 point = target ? Camera.main.WorldToScreenPoint(target.transform.position) : Vector3.zero;
+				if (!target || point.x < 0 || point.x > Screen.width || point.y < 0 || point.y > Screen.height)
 					break;
-				Input.Press(Camera.main.WorldToScreenPoint(target.transform.position));
+				Input.Press(point);
 				Engine.Frame();
 				return;
 			case "tap":

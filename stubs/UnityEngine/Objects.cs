@@ -280,6 +280,13 @@ namespace UnityEngine
 		{
 			return StartCoroutine(routine);
 		}
+
+		public void StopAllCoroutines()
+		{
+			foreach (Coroutine co in Engine.coroutines)
+				if (co.owner == this)
+					co.done = true;
+		}
 	}
 
 	public class YieldInstruction

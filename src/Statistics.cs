@@ -175,7 +175,7 @@ public class Statistics : MonoBehaviour
 		// seconds-only branch below.
 		if (PlayerPrefs.GetFloat("longest time played easy") > 60){
 		GUI.Label(new Rect(Screen.width/3.3f, Screen.height/2.3f, 1000, 500), "" +
-			Mathf.Round(PlayerPrefs.GetFloat("longest time played easy") / 60) +
+			Mathf.Floor(PlayerPrefs.GetFloat("longest time played easy") / 60) +
 				" " + "min." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("longest time played easy")%60 *100)/100 +
 				" " + "s");
 		}
@@ -189,15 +189,15 @@ public class Statistics : MonoBehaviour
 		// test. Both labels are then drawn into the same rect.
 		if (PlayerPrefs.GetFloat("longest time played easy") > 3600){
 		GUI.Label(new Rect(Screen.width/3.3f, Screen.height/2.3f, 1000, 500), "" +
-			Mathf.Round(PlayerPrefs.GetFloat("longest time played easy") / 3600) +
-				" " + "hrs." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("longest time played easy")%60 *100)/100 +
-				" " + "min." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("longest time played easy")%3600 *100)/100 +
+			Mathf.Floor(PlayerPrefs.GetFloat("longest time played easy") / 3600) +
+				" " + "hrs." + "\n" + Mathf.Floor(PlayerPrefs.GetFloat("longest time played easy")%3600 / 60) +
+				" " + "min." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("longest time played easy")%60 *100)/100 +
 				" " + "s");
 		}
 			
 		if (PlayerPrefs.GetFloat("longest time played medium") > 60){
 		GUI.Label(new Rect(Screen.width/2.4f, Screen.height/2.3f, 1000, 500), "" +
-			Mathf.Round(PlayerPrefs.GetFloat("longest time played medium") / 60) +
+			Mathf.Floor(PlayerPrefs.GetFloat("longest time played medium") / 60) +
 				" " + "min." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("longest time played medium")%60 *100)/100 +
 				" " + "s");
 		}
@@ -208,9 +208,9 @@ public class Statistics : MonoBehaviour
 		}
 			if (PlayerPrefs.GetFloat("longest time played medium") > 3600){
 		GUI.Label(new Rect(Screen.width/2.4f, Screen.height/2.3f, 1000, 500), "" +
-			Mathf.Round(PlayerPrefs.GetFloat("longest time played medium") / 3600) +
-				" " + "hrs." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("longest time played medium")%60 *100)/100 +
-				" " + "min." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("longest time played medium")%3600 *100)/100 +
+			Mathf.Floor(PlayerPrefs.GetFloat("longest time played medium") / 3600) +
+				" " + "hrs." + "\n" + Mathf.Floor(PlayerPrefs.GetFloat("longest time played medium")%3600 / 60) +
+				" " + "min." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("longest time played medium")%60 *100)/100 +
 				" " + "s");
 		}
 			
@@ -218,7 +218,7 @@ public class Statistics : MonoBehaviour
 			
 		if (PlayerPrefs.GetFloat("longest time played hard") > 60){
 		GUI.Label(new Rect(Screen.width/1.83f, Screen.height/2.3f, 1000, 500), "" +
-			Mathf.Round(PlayerPrefs.GetFloat("longest time played hard") / 60) +
+			Mathf.Floor(PlayerPrefs.GetFloat("longest time played hard") / 60) +
 				" " + "min." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("longest time played hard")%60 *100)/100 +
 				" " + "s");
 		}
@@ -229,9 +229,9 @@ public class Statistics : MonoBehaviour
 		}
 			if (PlayerPrefs.GetFloat("longest time played hard") > 3600){
 		GUI.Label(new Rect(Screen.width/1.83f, Screen.height/2.3f, 1000, 500), "" +
-			Mathf.Round(PlayerPrefs.GetFloat("longest time played hard") / 3600) +
-				" " + "hrs." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("longest time played hard")%60 *100)/100 +
-				" " + "min." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("longest time played hard")%3600 *100)/100 +
+			Mathf.Floor(PlayerPrefs.GetFloat("longest time played hard") / 3600) +
+				" " + "hrs." + "\n" + Mathf.Floor(PlayerPrefs.GetFloat("longest time played hard")%3600 / 60) +
+				" " + "min." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("longest time played hard")%60 *100)/100 +
 				" " + "s");
 		}
 			
@@ -278,7 +278,7 @@ public class Statistics : MonoBehaviour
 		// under the right-hand columns.
 		if (PlayerPrefs.GetFloat("total time played easy") > 60){
 		GUI.Label(new Rect(Screen.width/1.5375f, Screen.height/1.3f, 1000, 500), "" +
-			Mathf.Round(PlayerPrefs.GetFloat("total time played easy") / 60) +
+			Mathf.Floor(PlayerPrefs.GetFloat("total time played easy") / 60) +
 				" " + "min." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("total time played easy")%60 *100)/100 +
 				" " + "s");
 		}
@@ -289,15 +289,15 @@ public class Statistics : MonoBehaviour
 		}
 		if (PlayerPrefs.GetFloat("total time played easy") > 3600){
 		GUI.Label(new Rect(Screen.width/1.5375f, Screen.height/1.3f, 1000, 500), "" +
-			Mathf.Round(PlayerPrefs.GetFloat("total time played easy") / 3600) +
-				" " + "hrs." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("total time played easy")%60 *100)/100 +
-				" " + "min." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("total time played easy")%3600 *100)/100 +
+			Mathf.Floor(PlayerPrefs.GetFloat("total time played easy") / 3600) +
+				" " + "hrs." + "\n" + Mathf.Floor(PlayerPrefs.GetFloat("total time played easy")%3600 / 60) +
+				" " + "min." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("total time played easy")%60 *100)/100 +
 				" " + "s");
 		}
 			
 		if (PlayerPrefs.GetFloat("total time played medium") > 60){
 		GUI.Label(new Rect(Screen.width/1.3f, Screen.height/1.3f, 1000, 500), "" +
-			Mathf.Round(PlayerPrefs.GetFloat("total time played medium") / 60) +
+			Mathf.Floor(PlayerPrefs.GetFloat("total time played medium") / 60) +
 				" " + "min." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("total time played medium")%60 *100)/100 +
 				" " + "s");
 		}
@@ -308,9 +308,9 @@ public class Statistics : MonoBehaviour
 		}
 			if (PlayerPrefs.GetFloat("total time played medium") > 3600){
 		GUI.Label(new Rect(Screen.width/1.3f, Screen.height/1.3f, 1000, 500), "" +
-			Mathf.Round(PlayerPrefs.GetFloat("total time played medium") / 3600) +
-				" " + "hrs." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("total time played medium")%60 *100)/100 +
-				" " + "min." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("total time played medium")%3600 *100)/100 +
+			Mathf.Floor(PlayerPrefs.GetFloat("total time played medium") / 3600) +
+				" " + "hrs." + "\n" + Mathf.Floor(PlayerPrefs.GetFloat("total time played medium")%3600 / 60) +
+				" " + "min." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("total time played medium")%60 *100)/100 +
 				" " + "s");
 		}
 			
@@ -318,7 +318,7 @@ public class Statistics : MonoBehaviour
 			
 		if (PlayerPrefs.GetFloat("total time played hard") > 60){
 		GUI.Label(new Rect(Screen.width/1.115f, Screen.height/1.3f, 1000, 500), "" +
-			Mathf.Round(PlayerPrefs.GetFloat("total time played hard") / 60) +
+			Mathf.Floor(PlayerPrefs.GetFloat("total time played hard") / 60) +
 				" " + "min." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("total time played hard")%60 *100)/100 +
 				" " + "s");
 		}
@@ -329,9 +329,9 @@ public class Statistics : MonoBehaviour
 		}
 			if (PlayerPrefs.GetFloat("total time played hard") > 3600){
 		GUI.Label(new Rect(Screen.width/1.115f, Screen.height/1.3f, 1000, 500), "" +
-			Mathf.Round(PlayerPrefs.GetFloat("total time played hard") / 3600) +
-				" " + "hrs." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("total time played hard")%60 *100)/100 +
-				" " + "min." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("total time played hard")%3600 *100)/100 +
+			Mathf.Floor(PlayerPrefs.GetFloat("total time played hard") / 3600) +
+				" " + "hrs." + "\n" + Mathf.Floor(PlayerPrefs.GetFloat("total time played hard")%3600 / 60) +
+				" " + "min." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("total time played hard")%60 *100)/100 +
 				" " + "s");
 		}
 			

@@ -67,6 +67,8 @@ public class Tutorial_Got_It : UnityEngine.MonoBehaviour
                 Tutorial.surprises_instruction = false;
                 Tutorial.play_trial = false;
                 Tutorial_Toggle_Slider.tutorial_toggle_slider_value = 0;
+                // The real game starts from nothing, as the score shown already does.
+                Play.score_int = 0;
                 this.Move_Cylinders_Up();
                 // PlayVariable checks tutorial_on when it starts, so tutorial_on must be false
                 // before this call or the countdown is skipped.

@@ -74,47 +74,48 @@ public static class Scene
 		Sound("Score Music", 1);
 		Sound("Score Music 2", 1);
 
-		GUISkin skin = new GUISkin(), skin_2 = new GUISkin(), skin_3 = new GUISkin();
+		Texture2D toggle_off = Art("Toggle Off"), toggle_on = Art("Toggle On");
 		GameObject game = Make("Game", 0, 0, 0);
 		Difficulty_Easy easy = game.AddComponent<Difficulty_Easy>();
-		easy.gui_skin = skin;
-		easy.toggle_false = new Texture2D();
-		easy.toggle_true = new Texture2D();
+		easy.gui_skin = new GUISkin();
+		easy.toggle_false = toggle_off;
+		easy.toggle_true = toggle_on;
 		Difficulty_Medium medium = game.AddComponent<Difficulty_Medium>();
-		medium.gui_skin = skin;
-		medium.toggle_false = easy.toggle_false;
-		medium.toggle_true = easy.toggle_true;
+		medium.gui_skin = new GUISkin();
+		medium.toggle_false = toggle_off;
+		medium.toggle_true = toggle_on;
 		Difficulty_Hard hard = game.AddComponent<Difficulty_Hard>();
-		hard.gui_skin = skin;
-		hard.toggle_false = easy.toggle_false;
-		hard.toggle_true = easy.toggle_true;
+		hard.gui_skin = new GUISkin();
+		hard.toggle_false = toggle_off;
+		hard.toggle_true = toggle_on;
 		game.AddComponent<Pause_Menu>();
-		game.AddComponent<Music_Volume>().gui_skin = skin;
-		game.AddComponent<Sound_Volume>().gui_skin = skin;
-		game.AddComponent<Tilt_Sensitivity>().gui_skin = skin;
-		game.AddComponent<Tutorial_Toggle_Slider>().gui_skin = skin;
-		game.AddComponent<Tutorial_ON_OFF_Text>().gui_skin_2 = skin_2;
+		game.AddComponent<Music_Volume>().gui_skin = new GUISkin();
+		game.AddComponent<Sound_Volume>().gui_skin = new GUISkin();
+		game.AddComponent<Tilt_Sensitivity>().gui_skin = new GUISkin();
+		game.AddComponent<Tutorial_Toggle_Slider>().gui_skin = new GUISkin();
+		game.AddComponent<Tutorial_ON_OFF_Text>().gui_skin_2 = new GUISkin();
 		game.AddComponent<Menu>();
-		game.AddComponent<Buttons_Clicking>().background_gui_texture = new Texture2D();
+		game.AddComponent<Buttons_Clicking>().background_gui_texture = Art("Background");
 		game.AddComponent<Play>();
 		Statistics statistics = game.AddComponent<Statistics>();
-		statistics.gui_skin = skin;
-		statistics.white_line_vertical = new Texture2D();
-		statistics.white_line_horizontal = new Texture2D();
+		statistics.gui_skin = new GUISkin();
+		statistics.white_line_vertical = Art("White Line Vertical");
+		statistics.white_line_horizontal = Art("White Line Horizontal");
 		bb sign_in = game.AddComponent<bb>();
-		sign_in.gui_skin = skin;
-		sign_in.sign_in_button = new Texture2D();
+		sign_in.gui_skin = new GUISkin();
+		sign_in.sign_in_button = Art("Sign In Button");
 		n leaderboard = game.AddComponent<n>();
-		leaderboard.gui_skin = skin;
-		leaderboard.leaderboard_button = new Texture2D();
+		leaderboard.gui_skin = new GUISkin();
+		leaderboard.leaderboard_button = Art("Leaderboard Button");
+		GUISkin tutorial_skin = new GUISkin();
 		Tutorial tutorial = game.AddComponent<Tutorial>();
-		tutorial.gui_skin_3 = skin_3;
-		tutorial.tilt_icon = new Texture2D();
-		tutorial.touch_icon = new Texture2D();
-		tutorial.touch_icon_inverted = new Texture2D();
-		game.AddComponent<Tutorial_Trial_Success>().gui_skin_3 = skin_3;
+		tutorial.gui_skin_3 = tutorial_skin;
+		tutorial.tilt_icon = Art("Tilt Icon");
+		tutorial.touch_icon = Art("Touch Icon");
+		tutorial.touch_icon_inverted = Art("Touch Icon Inverted");
+		game.AddComponent<Tutorial_Trial_Success>().gui_skin_3 = tutorial_skin;
 		game.AddComponent<Tutorial_Repeated_Instantiate>();
-		game.AddComponent<Tutorial_Got_It>().gui_skin_3 = skin_3;
+		game.AddComponent<Tutorial_Got_It>().gui_skin_3 = tutorial_skin;
 		game.AddComponent<Formations>();
 	}
 
@@ -134,6 +135,14 @@ public static class Scene
 	static void Text(GameObject o, string text)
 	{
 		o.AddComponent<TextMesh>().text = text;
+	}
+
+	/// <summary>
+	/// A blank placeholder for the game's art, named for it.
+	/// </summary>
+	static Texture2D Art(string name)
+	{
+		return new Texture2D { name = name };
 	}
 
 	static void Ball<T>(string name) where T : Component

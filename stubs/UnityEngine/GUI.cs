@@ -70,19 +70,21 @@ namespace UnityEngine
 	public static class GUI
 	{
 		/// <summary>
-		/// A control drawn in the last frame: its kind, text, place and, for a slider, its value.
+		/// A control drawn in the last frame: its kind, text, place, the name of a button's
+		/// background and a slider's value.
 		/// </summary>
 		public class Control
 		{
 			public string kind;
 			public string text;
 			public Rect rect;
+			public string background;
 			public float value;
 			public int depth;
 
 			public override string ToString()
 			{
-				string line = kind + " " + rect + (text == null ? "" : " \"" + text + "\"");
+				string line = kind + " " + rect + (text == null ? "" : " \"" + text.Replace("\n", "\\n") + "\"") + (background == null ? "" : " [" + background + "]");
 				return kind == "HorizontalSlider" ? line + " value " + Mathf.Text(value) : line;
 			}
 		}
@@ -125,7 +127,8 @@ namespace UnityEngine
 
 		public static bool Button(Rect position, string text)
 		{
-			Draw("Button", position, text);
+			Texture2D background = skin == null ? null : skin.button.normal.background;
+			Draw("Button", position, text).background = background ? background.name : null;
 			Vector2 point;
 			return Take(position, out point);
 		}

@@ -21,7 +21,7 @@ public class PlayTests
 	{
 		string touch = lane % 2 == 0 ? "touch 100 300" : "touch 1200 300";
 		if (lane < 2)
-			return game.Run("wait 4", touch, "wait 4", "release");
+			return game.Run("wait 4", touch, "wait 5", "release");
 		return game.Run("wait 2", "tilt 1", "wait 3", touch, "wait 2.5", "release", "tilt 0");
 	}
 
@@ -107,6 +107,19 @@ public class PlayTests
 		Assert.Equal(points, Play.score_int);
 		Assert.Equal(points.ToString(), Play.score.text);
 		Assert.Contains(points == 2 ? "AudioSource.Play Score Music\n" : "AudioSource.Play Score Music 2", played);
+	}
+
+	[Fact]
+	public void EachCylinderMouthIsReachedByTiltingAndTouching()
+	{
+		for (int lane = 0; lane < 4; lane++)
+		{
+			Launch game = Launch.Playing();
+			GameObject ball = game.NextBall();
+			Steer(game, lane);
+			bool[] fallen = { Play.red_cylinder_fallen, Play.green_cylinder_fallen, Play.blue_cylinder_fallen, Play.yellow_cylinder_fallen };
+			Assert.True(Colour(ball) == lane ? Play.score_int > 0 : fallen[lane], ball.name + " steered to lane " + lane);
+		}
 	}
 
 	[Fact]

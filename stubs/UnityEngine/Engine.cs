@@ -148,7 +148,7 @@ namespace UnityEngine
 					c.destroyed = true;
 				go.destroyed = true;
 				objects.Remove(go);
-				components.RemoveAll(c => c.gameObject == go);
+				components.RemoveAll(c => ReferenceEquals(c.gameObject, go));
 				return;
 			}
 			Component component = (Component)o;

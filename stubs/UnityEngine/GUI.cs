@@ -80,7 +80,6 @@ namespace UnityEngine
 			public Rect rect;
 			public string background;
 			public float value;
-			public int depth;
 
 			public override string ToString()
 			{
@@ -103,7 +102,7 @@ namespace UnityEngine
 
 		static Control Draw(string kind, Rect rect, string text)
 		{
-			Control control = new Control { kind = kind, rect = rect, text = text, depth = depth };
+			Control control = new Control { kind = kind, rect = rect, text = text };
 			drawn.Add(control);
 			return control;
 		}

@@ -101,11 +101,6 @@ namespace UnityEngine
 					found.Add(c as T);
 			return found.ToArray();
 		}
-
-		public override string ToString()
-		{
-			return name;
-		}
 	}
 
 	public sealed class GameObject : Object

@@ -2,9 +2,9 @@ using System.Collections;
 using UnityEngine;
 
 /// <summary>
-/// The surprises the tutorial warns of: every 30 seconds of play, once no ball is left above y =
-/// -4, a 3-2-1 countdown runs and the cylinders and their halos move into another of the five
-/// formations, which Play reads back from their x positions.
+/// The surprises the tutorial warns of: every 30 seconds of play, once the balls have left
+/// formations_boolean false, a 3-2-1 countdown runs and the cylinders and their halos move into
+/// another of the five formations, which Play reads back from their x positions.
 /// </summary>
 [System.Serializable]
 public class Formations : MonoBehaviour

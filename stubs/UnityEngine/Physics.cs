@@ -2,6 +2,7 @@
 // raycast. Bodies are balls of radius 0.5 that fall under gravity and rest on or slide along the
 // box colliders of objects that have no Rigidbody; there is no friction.
 using System;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -151,21 +152,17 @@ namespace UnityEngine
 
 		internal static void Step(float dt)
 		{
-			foreach (Component c in Engine.components.ToArray())
+			BoxCollider[] solid = Engine.components.OfType<BoxCollider>().Where(box => !box.rigidbody).ToArray();
+			foreach (Rigidbody body in Engine.components.OfType<Rigidbody>().ToArray())
 			{
-				Rigidbody body = c as Rigidbody;
-				if (!body || body.isKinematic)
+				if (body.isKinematic)
 					continue;
 				for (int i = 0; i < steps; i++)
 				{
 					body.velocity.y += gravity * dt / steps;
 					body.transform.position += body.velocity * (dt / steps);
-					foreach (Component s in Engine.components)
-					{
-						BoxCollider box = s as BoxCollider;
-						if (box && !box.rigidbody)
-							Collide(body, box);
-					}
+					foreach (BoxCollider box in solid)
+						Collide(body, box);
 				}
 			}
 		}

@@ -34,20 +34,14 @@ namespace UnityEngine
 		static Dictionary<string, int> this_frame = new Dictionary<string, int>();
 
 		/// <summary>
-		/// A fresh start, as when the program is launched: no objects, time at 0, no input, and the
-		/// PlayerPrefs read again from their file.
+		/// A fresh start, as when the program is launched, before the first Load replaces the
+		/// scene: time at 0, no input, and the PlayerPrefs read again from their file.
 		/// </summary>
 		public static void Reset()
 		{
-			objects.Clear();
-			components.Clear();
-			coroutines.Clear();
-			doomed.Clear();
-			pending_level = null;
 			quit = false;
 			frame = 0;
 			Time.now = 0;
-			Time.since_load = 0;
 			Time.timeScale = 1;
 			AudioListener.pause = false;
 			Input.Reset();

@@ -165,6 +165,8 @@ public class Buttons_Clicking : MonoBehaviour
 						// Elapsed time is measured from this reset point, so it must be set
 						// together with t = 0 or the timer keeps the old run's time.
 						Play.time_start = Time.timeSinceLevelLoad;
+						Play.total_time_played = true;
+						Play.calculate_time_elapsed = true;
 								        
 						Vector3 transparent_plane_2 = GameObject.Find("Transparent Plane").transform.position;
 			            transparent_plane_2.x = -50;

@@ -255,6 +255,21 @@ public class PlayTests
 	}
 
 	[Fact]
+	public void AGameAfterPlayAgainShowsAndAddsItsOwnTime()
+	{
+		Launch game = Launch.Playing();
+		EndGame(game);
+		Play play = GameObject.Find("Game").GetComponent<Play>();
+		float first = play.time;
+		game.Run("click Play Again Button(Clone)", "wait 6.1");
+		float start = Time.timeSinceLevelLoad;
+		EndGame(game);
+		Assert.InRange(play.time, Time.timeSinceLevelLoad - start, Time.timeSinceLevelLoad - start + 7);
+		Assert.Equal("Time Elapsed : " + Mathf.Round(play.time * 100) / 100 + " s", GameObject.Find("Time Elapsed(Clone)").GetComponent<TextMesh>().text);
+		Assert.Equal(first + play.time, PlayerPrefs.GetFloat("total time played medium"), 3);
+	}
+
+	[Fact]
 	public void ExitSlidesThePiecesAwayAndReloadsToTheMenuWithTheMusicGoingOn()
 	{
 		Launch game = Launch.Playing();

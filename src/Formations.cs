@@ -4,7 +4,9 @@ using UnityEngine;
 /// <summary>
 /// The surprises the tutorial warns of: every 30 seconds of play, once the balls have left
 /// formations_boolean false, a 3-2-1 countdown runs and the cylinders and their halos move into
-/// another of the five formations, which Play reads back from their x positions.
+/// another of the five formations, which Play reads back from their x positions. Once two
+/// cylinders are down (Play.two_cylinders), no change starts: Play's spawn loop only goes on in
+/// the formation they fell in.
 /// </summary>
 [System.Serializable]
 public class Formations : MonoBehaviour
@@ -42,7 +44,7 @@ public class Formations : MonoBehaviour
 		if (changing || GameObject.Find("Pause Menu(Clone)") || !game_over_plane || game_over_plane.transform.position.y != 20)
 			return;
 		time_played += Time.deltaTime;
-		if (time_played >= 30 && !formations_boolean)
+		if (time_played >= 30 && !formations_boolean && !Play.two_cylinders)
 		{
 			time_played = 0;
 			StartCoroutine(Change_Formation());

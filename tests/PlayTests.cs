@@ -181,6 +181,23 @@ public class PlayTests
 			new[] { Play.first_formation, Play.second_formation, Play.third_formation, Play.fourth_formation, Play.fifth_formation });
 	}
 
+	/// <summary>
+	/// Red or green knocked over, then blue or yellow: a pair that does not end the game, down
+	/// before the first change is due. With this seed the change would move them apart.
+	/// </summary>
+	[Fact]
+	public void TwoCylindersDownApartKeepTheFormationTheyFellIn()
+	{
+		Launch game = Launch.Playing();
+		Steer(game, Colour(game.NextBall()) == 0 ? 1 : 0);
+		Steer(game, Colour(game.NextBall()) == 2 ? 3 : 2);
+		Assert.True((Play.red_cylinder_fallen || Play.green_cylinder_fallen) && (Play.blue_cylinder_fallen || Play.yellow_cylinder_fallen));
+		float[] x = colours.Select(c => game.Where(c + " Cylinder").x).ToArray();
+		game.Run("wait 20");
+		Assert.Equal(x, colours.Select(c => game.Where(c + " Cylinder").x).ToArray());
+		game.NextBall();
+	}
+
 	[Fact]
 	public void TwoCylindersDownOnOneSideEndTheGameWithTheSummaryAndTheSavedFigures()
 	{

@@ -117,8 +117,7 @@ public class PlayTests
 			Launch game = Launch.Playing();
 			GameObject ball = game.NextBall();
 			Steer(game, lane);
-			bool[] fallen = { Play.red_cylinder_fallen, Play.green_cylinder_fallen, Play.blue_cylinder_fallen, Play.yellow_cylinder_fallen };
-			Assert.True(Colour(ball) == lane ? Play.score_int > 0 : fallen[lane], ball.name + " steered to lane " + lane);
+			Assert.True(Colour(ball) == lane ? Play.score_int > 0 : RuleTests.Fallen()[lane], ball.name + " steered to lane " + lane);
 		}
 	}
 

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -30,7 +31,7 @@ public class RuleTests
 		Play.red_cylinder_fallen = Play.green_cylinder_fallen = Play.blue_cylinder_fallen = Play.yellow_cylinder_fallen = false;
 	}
 
-	static bool[] Fallen()
+	public static bool[] Fallen()
 	{
 		return new[] { Play.red_cylinder_fallen, Play.green_cylinder_fallen, Play.blue_cylinder_fallen, Play.yellow_cylinder_fallen };
 	}
@@ -130,7 +131,8 @@ public class RuleTests
 			float total = PlayerPrefs.GetFloat("total time played " + difficulty);
 			float longest = PlayerPrefs.GetFloat("longest time played " + difficulty);
 			int high = PlayerPrefs.GetInt("highscore " + difficulty);
-			string others = string.Join(";", new[] { "easy", "medium", "hard" }.Where(d => d != difficulty).Select(d => PlayerPrefs.GetInt("highscore " + d) + " " + PlayerPrefs.GetFloat("total time played " + d)));
+			Func<string> others_saved = () => string.Join(";", new[] { "easy", "medium", "hard" }.Where(d => d != difficulty).Select(d => PlayerPrefs.GetInt("highscore " + d) + " " + PlayerPrefs.GetFloat("total time played " + d)));
+			string others = others_saved();
 			Play.score_int = score;
 			Play.red_cylinder_fallen = Play.green_cylinder_fallen = true;
 			game.Run("wait 4");
@@ -139,7 +141,7 @@ public class RuleTests
 			Assert.Equal(System.Math.Max(longest, time), PlayerPrefs.GetFloat("longest time played " + difficulty), 3);
 			Assert.Equal(higher ? score : high, PlayerPrefs.GetInt("highscore " + difficulty));
 			Assert.Equal(higher, game.Where("New High Score(Clone)").y == -22.5f);
-			Assert.Equal(others, string.Join(";", new[] { "easy", "medium", "hard" }.Where(d => d != difficulty).Select(d => PlayerPrefs.GetInt("highscore " + d) + " " + PlayerPrefs.GetFloat("total time played " + d))));
+			Assert.Equal(others, others_saved());
 		}
 	}
 }

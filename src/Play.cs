@@ -872,6 +872,8 @@ public class Play : UnityEngine.MonoBehaviour
 					}
 				}
 			}
+			// A pass in which no branch matched waits for the next frame instead of spinning.
+			yield return null;
 		}
 	}
 

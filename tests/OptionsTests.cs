@@ -47,7 +47,8 @@ public class OptionsTests
 		game.NextBall();
 		float spawned = Time.time;
 		game.NextBall();
-		Assert.Equal(5, Time.time - spawned, 2);
+		// The wait, then the frame the spawn loop waits at the end of each pass.
+		Assert.Equal(5 + 1 / 60f, Time.time - spawned, 3);
 	}
 
 	[Fact]

@@ -61,7 +61,8 @@ public class PlayTests
 		float spawned = Time.time;
 		Assert.Equal(new Vector3(25, 10, 11), first.transform.position);
 		game.NextBall();
-		Assert.Equal(4, Time.time - spawned, 2);
+		// The wait, then the frame the spawn loop waits at the end of each pass.
+		Assert.Equal(4 + 1 / 60f, Time.time - spawned, 3);
 		Assert.Contains(Play.clone.name.Replace("(Clone)", ""), new[] { "Red Ball", "Glowing Red Ball", "Green Ball", "Glowing Green Ball", "Blue Ball", "Glowing Blue Ball", "Yellow Ball", "Glowing Yellow Ball" });
 	}
 
@@ -195,6 +196,33 @@ public class PlayTests
 		game.Run("wait 20");
 		Assert.Equal(x, colours.Select(c => game.Where(c + " Cylinder").x).ToArray());
 		game.NextBall();
+	}
+
+	/// <summary>
+	/// Red knocked over alone, then blue just after a countdown starts: the spawn loop takes the
+	/// pair under the first formation, and with this seed the change puts them on one side.
+	/// </summary>
+	[Fact]
+	public void ASecondCylinderDownAsAChangeStartsEndsTheGameOnceThePairIsOnOneSide()
+	{
+		Launch game = Launch.Playing();
+		UnityEngine.Object.Destroy(game.Place("Green Ball", -13, -8.25f));
+		while (!GameObject.Find("3(Clone)"))
+			Engine.Frame();
+		game.Run("wait 0.1");
+		UnityEngine.Object.Destroy(game.Place("Red Ball", 3, -8.25f));
+		var frames = System.Threading.Tasks.Task.Run(() => game.Run("wait 10"));
+		if (!frames.Wait(10000))
+		{
+			// Lets the frozen loop yield again, so that the frames end before the next test.
+			Play.two_cylinders = false;
+			frames.Wait();
+			Assert.Fail("Play froze after the change");
+		}
+		Assert.True(Play.red_cylinder_fallen && Play.blue_cylinder_fallen);
+		Assert.True(game.Where("Red Cylinder").x < 0 == game.Where("Blue Cylinder").x < 0);
+		Assert.Equal(new Vector3(0, 0, 5), game.Where("Game Over Plane(Clone)"));
+		Assert.StartsWith("Time Elapsed : ", GameObject.Find("Time Elapsed(Clone)").GetComponent<TextMesh>().text);
 	}
 
 	[Fact]

@@ -173,7 +173,7 @@ public class Statistics : MonoBehaviour
 		gui_skin.label.fontStyle = FontStyle.Normal;
 		// Times are stored as float seconds. An absent key reads as 0 and falls into the
 		// seconds-only branch below.
-		if (PlayerPrefs.GetFloat("longest time played easy") > 60){
+		if (PlayerPrefs.GetFloat("longest time played easy") > 60 && PlayerPrefs.GetFloat("longest time played easy") <= 3600){
 		GUI.Label(new Rect(Screen.width/3.3f, Screen.height/2.3f, 1000, 500), "" +
 			Mathf.Floor(PlayerPrefs.GetFloat("longest time played easy") / 60) +
 				" " + "min." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("longest time played easy")%60 *100)/100 +
@@ -185,8 +185,7 @@ public class Statistics : MonoBehaviour
 			Mathf.Round(PlayerPrefs.GetFloat("longest time played easy")*100)/100 +
 				" " + "s");
 		}
-		// The conditions are separate ifs, not else-ifs, so a value above 3600 also meets the > 60
-		// test. Both labels are then drawn into the same rect.
+		// The minutes branch above stops at 3600, so a value above it is drawn here alone.
 		if (PlayerPrefs.GetFloat("longest time played easy") > 3600){
 		GUI.Label(new Rect(Screen.width/3.3f, Screen.height/2.3f, 1000, 500), "" +
 			Mathf.Floor(PlayerPrefs.GetFloat("longest time played easy") / 3600) +
@@ -195,7 +194,7 @@ public class Statistics : MonoBehaviour
 				" " + "s");
 		}
 			
-		if (PlayerPrefs.GetFloat("longest time played medium") > 60){
+		if (PlayerPrefs.GetFloat("longest time played medium") > 60 && PlayerPrefs.GetFloat("longest time played medium") <= 3600){
 		GUI.Label(new Rect(Screen.width/2.4f, Screen.height/2.3f, 1000, 500), "" +
 			Mathf.Floor(PlayerPrefs.GetFloat("longest time played medium") / 60) +
 				" " + "min." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("longest time played medium")%60 *100)/100 +
@@ -216,7 +215,7 @@ public class Statistics : MonoBehaviour
 			
 			
 			
-		if (PlayerPrefs.GetFloat("longest time played hard") > 60){
+		if (PlayerPrefs.GetFloat("longest time played hard") > 60 && PlayerPrefs.GetFloat("longest time played hard") <= 3600){
 		GUI.Label(new Rect(Screen.width/1.83f, Screen.height/2.3f, 1000, 500), "" +
 			Mathf.Floor(PlayerPrefs.GetFloat("longest time played hard") / 60) +
 				" " + "min." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("longest time played hard")%60 *100)/100 +
@@ -276,7 +275,7 @@ public class Statistics : MonoBehaviour
 		gui_skin.label.fontStyle = FontStyle.Normal;
 		// Uses the same seconds, minutes and hours branches as the longest-time block, placed
 		// under the right-hand columns.
-		if (PlayerPrefs.GetFloat("total time played easy") > 60){
+		if (PlayerPrefs.GetFloat("total time played easy") > 60 && PlayerPrefs.GetFloat("total time played easy") <= 3600){
 		GUI.Label(new Rect(Screen.width/1.5375f, Screen.height/1.3f, 1000, 500), "" +
 			Mathf.Floor(PlayerPrefs.GetFloat("total time played easy") / 60) +
 				" " + "min." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("total time played easy")%60 *100)/100 +
@@ -295,7 +294,7 @@ public class Statistics : MonoBehaviour
 				" " + "s");
 		}
 			
-		if (PlayerPrefs.GetFloat("total time played medium") > 60){
+		if (PlayerPrefs.GetFloat("total time played medium") > 60 && PlayerPrefs.GetFloat("total time played medium") <= 3600){
 		GUI.Label(new Rect(Screen.width/1.3f, Screen.height/1.3f, 1000, 500), "" +
 			Mathf.Floor(PlayerPrefs.GetFloat("total time played medium") / 60) +
 				" " + "min." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("total time played medium")%60 *100)/100 +
@@ -316,7 +315,7 @@ public class Statistics : MonoBehaviour
 			
 			
 			
-		if (PlayerPrefs.GetFloat("total time played hard") > 60){
+		if (PlayerPrefs.GetFloat("total time played hard") > 60 && PlayerPrefs.GetFloat("total time played hard") <= 3600){
 		GUI.Label(new Rect(Screen.width/1.115f, Screen.height/1.3f, 1000, 500), "" +
 			Mathf.Floor(PlayerPrefs.GetFloat("total time played hard") / 60) +
 				" " + "min." + "\n" + Mathf.Round(PlayerPrefs.GetFloat("total time played hard")%60 *100)/100 +

@@ -163,12 +163,12 @@ public class Tutorial : MonoBehaviour
 						// finger is held.
 						if (!(touch.position.x >= Screen.width / 2) && touch2.position.x > Screen.width / 2 || !(touch.position.x <= Screen.width / 2) && !(touch2.position.x >= Screen.width / 2)) {
 							if (touch.phase == TouchPhase.Stationary && touch2.phase == TouchPhase.Began) {
-								StartCoroutine(Rotation(GameObject.Find("Small Cuboid 1 (Clone)").transform, new Vector3(0, 0, 25), 0.1f));
-								StartCoroutine(Rotation(GameObject.Find("Small Cuboid 2 (Clone)").transform, new Vector3(0, 0, 25), 0.1f));
+								StartCoroutine(Rotation(GameObject.Find("Small Cuboid 1 (Clone)").transform, new Vector3(0, 0, touch2.position.x > Screen.width / 2 ? -25 : 25), 0.1f));
+								StartCoroutine(Rotation(GameObject.Find("Small Cuboid 2 (Clone)").transform, new Vector3(0, 0, touch2.position.x > Screen.width / 2 ? -25 : 25), 0.1f));
 							}
 							if (touch2.phase == TouchPhase.Stationary && touch.phase == TouchPhase.Began) {
-								StartCoroutine(Rotation(GameObject.Find("Small Cuboid 1 (Clone)").transform, new Vector3(0, 0, -25), 0.1f));
-								StartCoroutine(Rotation(GameObject.Find("Small Cuboid 2 (Clone)").transform, new Vector3(0, 0, -25), 0.1f));
+								StartCoroutine(Rotation(GameObject.Find("Small Cuboid 1 (Clone)").transform, new Vector3(0, 0, touch.position.x > Screen.width / 2 ? -25 : 25), 0.1f));
+								StartCoroutine(Rotation(GameObject.Find("Small Cuboid 2 (Clone)").transform, new Vector3(0, 0, touch.position.x > Screen.width / 2 ? -25 : 25), 0.1f));
 							}
 						}
 					}

@@ -124,6 +124,6 @@ public class OptionsTests
 		Launch game = new Launch("longest time played easy=45.678; longest time played medium=150; longest time played hard=7199; total time played easy=60; total time played medium=61; total time played hard=3600.25");
 		game.Run("wait 1.1", "click Menu Statistics Button", "wait 1");
 		string[] times = GUI.drawn.Where(c => c.kind == "Label" && (c.rect.y == 720 / 2.3f || c.rect.y == 720 / 1.3f)).Select(c => c.text).ToArray();
-		Assert.Equal(new[] { "45.68 s", "2 min.\n30 s", "119 min.\n59 s", "1 hrs.\n59 min.\n59 s", "60 s", "1 min.\n1 s", "60 min.\n0.25 s", "1 hrs.\n0 min.\n0.25 s" }, times);
+		Assert.Equal(new[] { "45.68 s", "2 min.\n30 s", "1 hrs.\n59 min.\n59 s", "60 s", "1 min.\n1 s", "1 hrs.\n0 min.\n0.25 s" }, times);
 	}
 }

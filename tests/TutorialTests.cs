@@ -33,8 +33,11 @@ public class TutorialTests
 		Assert.Equal(new Vector3(-9.240073f, -3.5f, 11), game.Where("Small Cuboid 1 (Clone)"));
 		Assert.Equal(new Vector3(9.055124f, -3.5f, 11), game.Where("Small Cuboid 2 (Clone)"));
 		Assert.Equal(25, GameObject.Find("Small Cuboid 2 (Clone)").transform.eulerAngles.z, 3);
+		// A second finger on the right, the first one held, tilts them right.
+		game.Run("touch 1200 300", "wait 0.2");
+		Assert.Equal(335, GameObject.Find("Small Cuboid 2 (Clone)").transform.eulerAngles.z, 3);
 
-		game.Run("release", "wait 0.2", "tap Okay, Got It !", "wait 1.2");
+		game.Run("release", "wait 0.1", "touch 100 300", "release", "wait 0.2", "tap Okay, Got It !", "wait 1.2");
 		Assert.StartsWith("Put the colored balls in their respective cylinders", Texts()[0]);
 		Vector3 held = game.Where("Red Ball(Clone)");
 		game.Run("wait 0.5");

@@ -55,7 +55,7 @@ public class Blue_Ball : MonoBehaviour
 
       if (GameObject.Find("Pause Menu(Clone)"))
          Destroy(GetComponent<Rigidbody>());
-      else
+      else if (!rigidbody)
          gameObject.AddComponent<Rigidbody>();
 
 // FIRST ROTATING FORMATION
@@ -90,7 +90,7 @@ public class Blue_Ball : MonoBehaviour
             position.y = -20;
             transform.position = position;
 
-            Destroy(GameObject.Find("Blue Ball(Clone)"));
+            Destroy(gameObject);
          }
 
          if (Play.red_cylinder_fallen == false)
@@ -180,7 +180,7 @@ public class Blue_Ball : MonoBehaviour
             position.y = -20;
             transform.position = position;
 
-            Destroy(GameObject.Find("Blue Ball(Clone)"));
+            Destroy(gameObject);
          }
 
          if (Play.red_cylinder_fallen == false)
@@ -270,7 +270,7 @@ public class Blue_Ball : MonoBehaviour
             position.y = -20;
             transform.position = position;
 
-            Destroy(GameObject.Find("Blue Ball(Clone)"));
+            Destroy(gameObject);
          }
 
          if (Play.red_cylinder_fallen == false)
@@ -360,7 +360,7 @@ public class Blue_Ball : MonoBehaviour
             position.y = -20;
             transform.position = position;
 
-            Destroy(GameObject.Find("Blue Ball(Clone)"));
+            Destroy(gameObject);
          }
 
          if (Play.red_cylinder_fallen == false)
@@ -450,7 +450,7 @@ public class Blue_Ball : MonoBehaviour
             position.y = -20;
             transform.position = position;
 
-            Destroy(GameObject.Find("Blue Ball(Clone)"));
+            Destroy(gameObject);
          }
 
          if (Play.red_cylinder_fallen == false)
@@ -499,7 +499,7 @@ public class Blue_Ball : MonoBehaviour
             Handheld.Vibrate();
             #endif
 
-            GameObject.Find("Yellow Cylinder").animation.Play("Yellow Cyinder Falling Animation Fifth Formation");
+            GameObject.Find("Yellow Cylinder").animation.Play("Yellow Cylinder Falling Animation Fifth Formation");
 
             Play.yellow_cylinder_fallen = true;
 
@@ -507,6 +507,10 @@ public class Blue_Ball : MonoBehaviour
             Destroy(GameObject.Find("Glowing Yellow Ball(Clone)"));
          }
       }
+
+      // While the pause menu has taken the rigidbody away, the ball is not steered.
+      if (!rigidbody)
+         return;
 
       var big_cuboid_distance = transform.position.y - big_cuboid.transform.position.y;
 

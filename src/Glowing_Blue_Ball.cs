@@ -84,13 +84,13 @@ public class Glowing_Blue_Ball : MonoBehaviour {
 
 		if(GameObject.Find("Pause Menu(Clone)"))
 		{
-			// While the pause menu exists the body is removed every frame, and it is added again
-			// once the menu is gone. The tilt steering at the end of this method reads this body's
-			// velocity, so it runs after this step.
+			// While the pause menu exists the body is removed, and it is added again once the menu
+			// is gone. The tilt steering at the end of this method writes this body's velocity, so
+			// it waits until the body is back.
 			Destroy(GetComponent(typeof(Rigidbody)));
 		}
 
-		else
+		else if (!rigidbody)
 		{
 			gameObject.AddComponent(typeof(Rigidbody));
 		}
@@ -146,9 +146,8 @@ public class Glowing_Blue_Ball : MonoBehaviour {
 					
 					transform.position = new Vector3(transform.position.x, -20, transform.position.z);
 					
-					// This destroys the first object with this name that Find returns, which need
-					// not be this ball when several clones exist.
-					Destroy(GameObject.Find("Glowing Blue Ball(Clone)"));
+					// This ball goes, whatever other clones of it are in play.
+					Destroy(gameObject);
 				}
 			}
 			
@@ -274,7 +273,7 @@ public class Glowing_Blue_Ball : MonoBehaviour {
 					
 					transform.position = new Vector3(transform.position.x, -20, transform.position.z);
 					
-					Destroy(GameObject.Find("Glowing Blue Ball(Clone)"));
+					Destroy(gameObject);
 				}
 			}
 			
@@ -393,7 +392,7 @@ public class Glowing_Blue_Ball : MonoBehaviour {
 					
 					transform.position = new Vector3(transform.position.x, -20, transform.position.z);
 					
-					Destroy(GameObject.Find("Glowing Blue Ball(Clone)"));
+					Destroy(gameObject);
 				}
 			}
 			
@@ -512,7 +511,7 @@ public class Glowing_Blue_Ball : MonoBehaviour {
 					
 					transform.position = new Vector3(transform.position.x, -20, transform.position.z);
 					
-					Destroy(GameObject.Find("Glowing Blue Ball(Clone)"));
+					Destroy(gameObject);
 				}
 			}
 			
@@ -631,7 +630,7 @@ public class Glowing_Blue_Ball : MonoBehaviour {
 					
 					transform.position = new Vector3(transform.position.x, -20, transform.position.z);
 					
-					Destroy(GameObject.Find("Glowing Blue Ball(Clone)"));
+					Destroy(gameObject);
 				}
 			}
 			
@@ -711,6 +710,12 @@ public class Glowing_Blue_Ball : MonoBehaviour {
 		}
 
 		// COLLISION ON COLLIDERS
+
+		// While the pause menu has taken the rigidbody away, the ball is not steered.
+		if (!rigidbody)
+		{
+			return;
+		}
 
 		float collider_main_big_cuboid = transform.position.y - big_cuboid.transform.position.y;
 		// These are vertical gaps from the ball to each platform; a positive value means the ball

@@ -52,11 +52,10 @@ public class Glowing_Green_Ball : MonoBehaviour {
             Formations.formations_boolean = false;
         }
         // The Rigidbody is removed while a pause menu clone exists, which freezes the ball. It is
-        // re-added otherwise. Because this runs every frame, AddComponent is also called on frames
-        // where a Rigidbody is already present.
+        // re-added once the menu is gone.
         if(GameObject.Find("Pause Menu(Clone)")) {
             Destroy(GetComponent(typeof(Rigidbody)));
-        } else {
+        } else if (!rigidbody) {
             gameObject.AddComponent(typeof(Rigidbody));
         }
         // Each formation block uses the same landing band, -8.5 < y < -8, and the same five x
@@ -95,9 +94,8 @@ public class Glowing_Green_Ball : MonoBehaviour {
                 Vector3 position = transform.position;
                 position.y = -20;
                 transform.position = position;
-                // The object destroyed is whatever Find returns first under the clone name, which
-                // need not be this ball when several clones exist.
-                Destroy(GameObject.Find("Glowing Green Ball(Clone)"));
+                // This ball goes, whatever other clones of it are in play.
+                Destroy(gameObject);
             }
             // Landing in another colour's lane knocks that cylinder over once and removes that
             // colour's balls. The fallen flag blocks a repeat. Unlike the green hit, the ball is
@@ -158,7 +156,7 @@ public class Glowing_Green_Ball : MonoBehaviour {
                     if(transform.position.y > -8.5f) {
                         if(transform.position.x < 8.5f) {
                             if(transform.position.x > -2) {
-                                green_cylinder_halo.animation.Play("Green Halo Animation Second Formation");
+                                green_cylinder_halo.animation.Play("Green Cylinder Halo Animation Second Formation");
                                 Play.score_int += 2;
                                 Play.score.text = Play.score_int.ToString();
                                 Vector3 position = transform.position;
@@ -176,7 +174,7 @@ public class Glowing_Green_Ball : MonoBehaviour {
                 Vector3 position = transform.position;
                 position.y = -20;
                 transform.position = position;
-                Destroy(GameObject.Find("Glowing Green Ball(Clone)"));
+                Destroy(gameObject);
             }
             if(!Play.red_cylinder_fallen) {
                 if(transform.position.y < -8) {
@@ -250,7 +248,7 @@ public class Glowing_Green_Ball : MonoBehaviour {
                 Vector3 position = transform.position;
                 position.y = -20;
                 transform.position = position;
-                Destroy(GameObject.Find("Glowing Green Ball(Clone)"));
+                Destroy(gameObject);
             }
             if(!Play.red_cylinder_fallen) {
                 if(transform.position.y < -8) {
@@ -323,7 +321,7 @@ public class Glowing_Green_Ball : MonoBehaviour {
                 Vector3 position = transform.position;
                 position.y = -20;
                 transform.position = position;
-                Destroy(GameObject.Find("Glowing Green Ball(Clone)"));
+                Destroy(gameObject);
             }
             if(!Play.red_cylinder_fallen) {
                 if(transform.position.y < -8) {
@@ -397,7 +395,7 @@ public class Glowing_Green_Ball : MonoBehaviour {
                 Vector3 position = transform.position;
                 position.y = -20;
                 transform.position = position;
-                Destroy(GameObject.Find("Glowing Green Ball(Clone)"));
+                Destroy(gameObject);
             }
             if(!Play.red_cylinder_fallen) {
                 if(transform.position.y < -8) {
@@ -444,6 +442,10 @@ public class Glowing_Green_Ball : MonoBehaviour {
                     }
                 }
             }
+        }
+        // While the pause menu has taken the rigidbody away, the ball is not steered.
+        if(!rigidbody) {
+            return;
         }
         // Vertical gaps from the ball down to each platform. A positive value means the ball is
         // above that platform, and the steering below compares these gaps against 6, 4 and 3.

@@ -80,7 +80,7 @@ public class Glowing_Red_Ball : MonoBehaviour {
 		Destroy(GetComponent(typeof(Rigidbody)));
 	} 
 
-	else
+	else if (!rigidbody)
 	{
 		gameObject.AddComponent(typeof(Rigidbody));
 	}
@@ -143,7 +143,7 @@ public class Glowing_Red_Ball : MonoBehaviour {
 				var temp2 = this.transform.position;
 				temp2.y = newY2;
 				this.transform.position = temp2;
-				Destroy (GameObject.Find ("Glowing Red Ball(Clone)"));
+				Destroy (gameObject);
 
 	            }
 	            
@@ -269,7 +269,7 @@ public class Glowing_Red_Ball : MonoBehaviour {
 					var temp3 = this.transform.position;
 					temp3.y = newY3;
 					this.transform.position = temp3;
-	                Destroy (GameObject.Find ("Glowing Red Ball(Clone)"));
+	                Destroy (gameObject);
 	
 	            }
 	            
@@ -389,7 +389,7 @@ if (!(Play.green_cylinder_fallen))
 					var temp5 = this.transform.position;
 					temp5.y = newY5;
 					this.transform.position = temp5;
-	                Destroy (GameObject.Find ("Glowing Red Ball(Clone)"));
+	                Destroy (gameObject);
 	
 	            }
 	            
@@ -510,7 +510,7 @@ if (!(Play.green_cylinder_fallen))
 					var temp7 = this.transform.position;
 					temp7.y = newY7;
 					this.transform.position = temp7;
-	                Destroy (GameObject.Find ("Glowing Red Ball(Clone)"));
+	                Destroy (gameObject);
 	
 	            }
 	            
@@ -629,7 +629,7 @@ if (!(Play.green_cylinder_fallen))
 					var temp9 = this.transform.position;
 					temp9.y = newY9;
 					this.transform.position = temp9;
-	                Destroy (GameObject.Find ("Glowing Red Ball(Clone)"));
+	                Destroy (gameObject);
 	
 	            }
 	            
@@ -706,6 +706,12 @@ if (!(Play.green_cylinder_fallen))
 	
 	
 
+
+	// While the pause menu has taken the rigidbody away, the ball is not steered.
+	if (!rigidbody)
+	{
+		return;
+	}
 
 	// The steering below works from vertical gaps only, measured as the ball's y minus each beam's
 	// y. A positive value means the ball is above that beam.

@@ -59,7 +59,7 @@ public class Glowing_Yellow_Ball : MonoBehaviour
         // stops moving the ball. When the menu is gone, a Rigidbody is added back.
         if (GameObject.Find("Pause Menu(Clone)") == true)
             Destroy(GetComponent(typeof(Rigidbody)));
-        else
+        else if (!rigidbody)
             gameObject.AddComponent(typeof(Rigidbody));
 
         // Each formation block tests the same thin slab of height, -8.5 < y < -8, and splits it
@@ -106,9 +106,8 @@ public class Glowing_Yellow_Ball : MonoBehaviour
                     Vector3 m = transform.position;
                     m.y = j;
                     transform.position = m;
-                    // GameObject.Find returns the first object with this name, which may be this
-                    // ball itself.
-                    Destroy(GameObject.Find("Glowing Yellow Ball(Clone)"));
+                    // This ball goes, whatever other clones of it are in play.
+                    Destroy(gameObject);
                 }
 
             // A cylinder topples only while its fallen flag is false. Setting the flag in the
@@ -186,7 +185,7 @@ public class Glowing_Yellow_Ball : MonoBehaviour
                     Vector3 m = transform.position;
                     m.y = j;
                     transform.position = m;
-                    Destroy(GameObject.Find("Glowing Yellow Ball(Clone)"));
+                    Destroy(gameObject);
                 }
 
             if (Play.red_cylinder_fallen == false)
@@ -258,7 +257,7 @@ public class Glowing_Yellow_Ball : MonoBehaviour
                     Vector3 m = transform.position;
                     m.y = j;
                     transform.position = m;
-                    Destroy(GameObject.Find("Glowing Yellow Ball(Clone)"));
+                    Destroy(gameObject);
                 }
 
             if (Play.red_cylinder_fallen == false)
@@ -329,7 +328,7 @@ public class Glowing_Yellow_Ball : MonoBehaviour
                     Vector3 m = transform.position;
                     m.y = j;
                     transform.position = m;
-                    Destroy(GameObject.Find("Glowing Yellow Ball(Clone)"));
+                    Destroy(gameObject);
                 }
 
             if (Play.red_cylinder_fallen == false)
@@ -400,7 +399,7 @@ public class Glowing_Yellow_Ball : MonoBehaviour
                     Vector3 m = transform.position;
                     m.y = j;
                     transform.position = m;
-                    Destroy(GameObject.Find("Glowing Yellow Ball(Clone)"));
+                    Destroy(gameObject);
                 }
 
             if (Play.red_cylinder_fallen == false)
@@ -443,6 +442,9 @@ public class Glowing_Yellow_Ball : MonoBehaviour
                             }
         }
 
+        // While the pause menu has taken the rigidbody away, the ball is not steered.
+        if (!rigidbody)
+            return;
         // Rotation Control
         float f = transform.position.y - big_cuboid.transform.position.y;
         // f, g and h are how far the ball is above each platform. Positive means the ball is

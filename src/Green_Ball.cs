@@ -112,7 +112,7 @@ public class Green_Ball : MonoBehaviour {
 			Destroy (GetComponent (typeof(Rigidbody)) as Rigidbody);
 		}
 		//Say if not.
-		else
+		else if (!rigidbody)
 		{
 			//Add rigidbody component.
 			gameObject.AddComponent (typeof(Rigidbody));
@@ -177,7 +177,7 @@ public class Green_Ball : MonoBehaviour {
 					//Equal the ball's current position to the new position.
 					transform.position = position;
 					//Destroy the ball.
-					Destroy (GameObject.Find ("Green Ball(Clone)"));
+					Destroy (gameObject);
 				}
 			}
 			
@@ -350,7 +350,7 @@ public class Green_Ball : MonoBehaviour {
 					//Equal the ball's current position to the new position.
 					transform.position = position;
 					//Destroy the ball.
-					Destroy (GameObject.Find ("Green Ball(Clone)"));
+					Destroy (gameObject);
 				}
 			}
 			
@@ -521,7 +521,7 @@ public class Green_Ball : MonoBehaviour {
 					//Equal the ball's current position to the new position.
 					transform.position = position;
 					//Destroy the ball.
-					Destroy (GameObject.Find ("Green Ball(Clone)"));
+					Destroy (gameObject);
 				}
 			}
 			
@@ -688,7 +688,7 @@ public class Green_Ball : MonoBehaviour {
 					//Equal the ball's current position to the new position.
 					transform.position = position;
 					//Destroy the ball.
-					Destroy (GameObject.Find ("Green Ball(Clone)"));
+					Destroy (gameObject);
 				}
 			}
 			
@@ -856,7 +856,7 @@ public class Green_Ball : MonoBehaviour {
 					//Equal the ball's current position to the new position.
 					transform.position = position;
 					//Destroy the ball.
-					Destroy (GameObject.Find ("Green Ball(Clone)"));
+					Destroy (gameObject);
 				}
 			}
 			
@@ -960,6 +960,11 @@ public class Green_Ball : MonoBehaviour {
 			}
 		}
 		
+		//Do not steer the ball while the pause menu has taken its rigidbody away.
+		if (!rigidbody)
+		{
+			return;
+		}
 		//Equal the ball's y minus the big_cuboid's y to big_cuboid_distance.
 		float big_cuboid_distance = transform.position.y - big_cuboid.transform.position.y;
 		//Equal the ball's y minus the small_cuboid_1's y to small_cuboid_1_distance.

@@ -5,6 +5,7 @@ using System.Collections;
 public class Menu : MonoBehaviour {
 	private Ray ray;
 	private RaycastHit hit; 
+	private bool play_clicked;
 	public GameObject menu_play_button; 
 	public GameObject menu_options_button;
 	public GameObject menu_statistics_button;
@@ -61,7 +62,10 @@ public class Menu : MonoBehaviour {
 		if (Input.GetMouseButtonDown(0)) {
 			this.ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 			if (Physics.Raycast(this.ray, out this.hit)) {
-				if (this.hit.transform.name == "Menu Play Button") {
+				// The departing Play button can be clicked again; the board comes in and the
+				// countdown runs only for the first click.
+				if (this.hit.transform.name == "Menu Play Button" && !this.play_clicked) {
+					this.play_clicked = true;
 					Movement(this.tilt_city, new Vector3(-30f, this.tilt_city.transform.position.y, this.tilt_city.transform.position.z), 1f);
 					Movement(this.menu_options_button, new Vector3(-30f, this.menu_options_button.transform.position.y, this.menu_options_button.transform.position.z), 1f);
 					Movement(this.menu_statistics_button, new Vector3(-30f, this.menu_statistics_button.transform.position.y, this.menu_statistics_button.transform.position.z), 1f);

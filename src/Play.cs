@@ -276,10 +276,10 @@ public class Play : UnityEngine.MonoBehaviour
 		// with no cylinder fallen and a score of 20, the wait is 1 + 2 = 3 seconds.
 		while (true)
 		{
-			// This branch covers play before any cylinder has fallen. Once both two_cylinders and
-			// three_cylinders are set, the loop stops using it. The bounds are inclusive upward: a
+			// This branch covers play before any cylinder has fallen. Once two_cylinders or
+			// three_cylinders is set, the loop stops using it. The bounds are inclusive upward: a
 			// score of exactly 10 uses the +3 tier and a score of exactly 30 uses the +2 tier.
-			if (!(two_cylinders && three_cylinders))
+			if (!(two_cylinders || three_cylinders))
 			{
 				if (score_int <= 10)
 				{
@@ -368,7 +368,7 @@ public class Play : UnityEngine.MonoBehaviour
 			// The pairs tested under each formation are the cylinder pairs whose fall does not end
 			// the game in that formation. The losing pairs are handled in Update. In the first
 			// formation, red and green, or blue and yellow, end the game, so the four mixed pairs
-			// here keep spawning, with the shorter +1, +1.75 and +0.5 second tiers.
+			// here keep spawning, with the shorter +1, +0.75 and +0.5 second tiers.
 			if (first_formation)
 			{
 				if ((red_cylinder_fallen && blue_cylinder_fallen || red_cylinder_fallen && yellow_cylinder_fallen || green_cylinder_fallen && blue_cylinder_fallen || green_cylinder_fallen && yellow_cylinder_fallen))
@@ -405,7 +405,7 @@ public class Play : UnityEngine.MonoBehaviour
 							var spawned = (UnityEngine.GameObject)instantiated;
 							clone = spawned;
 							UnityEngine.Object.Destroy(clone);
-							yield return new UnityEngine.WaitForSeconds(difficulty_time + 1.75f);
+							yield return new UnityEngine.WaitForSeconds(difficulty_time + 0.75f);
 						}
 						else
 						{
@@ -413,7 +413,7 @@ public class Play : UnityEngine.MonoBehaviour
 							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							var spawned = (UnityEngine.GameObject)instantiated;
 							clone = spawned;
-							yield return new UnityEngine.WaitForSeconds(difficulty_time + 1.75f);
+							yield return new UnityEngine.WaitForSeconds(difficulty_time + 0.75f);
 						}
 					}
 					if (two_cylinders && score_int > 50)
@@ -715,9 +715,8 @@ public class Play : UnityEngine.MonoBehaviour
 					}
 				}
 			}
-			// This is true only when exactly one of the four cylinders has fallen. The last band
-			// uses >= 30, so a score of 30 matches both the middle band and this one, and that
-			// spawns two balls in a row in one pass.
+			// This is true only when exactly one of the four cylinders has fallen. The bands are
+			// those of the branch before any fall, so a score of 30 uses the +2 tier.
 			if ((red_cylinder_fallen && !green_cylinder_fallen && !blue_cylinder_fallen && !yellow_cylinder_fallen || !red_cylinder_fallen && green_cylinder_fallen && !blue_cylinder_fallen && !yellow_cylinder_fallen ||
 				!red_cylinder_fallen && !green_cylinder_fallen && blue_cylinder_fallen && !yellow_cylinder_fallen || !red_cylinder_fallen && !green_cylinder_fallen && !blue_cylinder_fallen && yellow_cylinder_fallen))
 			{
@@ -762,7 +761,7 @@ public class Play : UnityEngine.MonoBehaviour
 						yield return new UnityEngine.WaitForSeconds(difficulty_time + 2);
 					}
 				}
-				if (three_cylinders && score_int >= 30)
+				if (three_cylinders && score_int > 30)
 				{
 					if (UnityEngine.GameObject.Find("Pause Menu(Clone)"))
 					{
@@ -959,13 +958,13 @@ public class Play : UnityEngine.MonoBehaviour
 				{
 					if (touch1.phase == UnityEngine.TouchPhase.Stationary && touch2.phase == UnityEngine.TouchPhase.Began)
 					{
-						StartCoroutine_Auto(Rotation(small_cuboid_1.transform, new UnityEngine.Vector3(0, 0, 25), 0.1f));
-						StartCoroutine_Auto(Rotation(small_cuboid_2.transform, new UnityEngine.Vector3(0, 0, 25), 0.1f));
+						StartCoroutine_Auto(Rotation(small_cuboid_1.transform, new UnityEngine.Vector3(0, 0, touch2.position.x > UnityEngine.Screen.width / 2 ? -25 : 25), 0.1f));
+						StartCoroutine_Auto(Rotation(small_cuboid_2.transform, new UnityEngine.Vector3(0, 0, touch2.position.x > UnityEngine.Screen.width / 2 ? -25 : 25), 0.1f));
 					}
 					if (touch2.phase == UnityEngine.TouchPhase.Stationary && touch1.phase == UnityEngine.TouchPhase.Began)
 					{
-						StartCoroutine_Auto(Rotation(small_cuboid_1.transform, new UnityEngine.Vector3(0, 0, -25), 0.1f));
-						StartCoroutine_Auto(Rotation(small_cuboid_2.transform, new UnityEngine.Vector3(0, 0, -25), 0.1f));
+						StartCoroutine_Auto(Rotation(small_cuboid_1.transform, new UnityEngine.Vector3(0, 0, touch1.position.x > UnityEngine.Screen.width / 2 ? -25 : 25), 0.1f));
+						StartCoroutine_Auto(Rotation(small_cuboid_2.transform, new UnityEngine.Vector3(0, 0, touch1.position.x > UnityEngine.Screen.width / 2 ? -25 : 25), 0.1f));
 					}
 				}
 			}
@@ -1056,8 +1055,9 @@ public class Play : UnityEngine.MonoBehaviour
 		// In the first formation with the tutorial off, a losing pair ends the game. With the
 		// tutorial on, the pair is instead reset by the cylinder-movement coroutine, and only
 		// while the big cuboid is exactly at y 1. This check repeats every frame for as long as
-		// the pair stays fallen, so GameOver, or the movement coroutine, is started again on each
-		// of those frames.
+		// the pair stays fallen, so the movement coroutine is started again on each of those
+		// frames. GameOver starts once a game: time_finish is taken after time_start, which each
+		// new game sets again, only on the first of those frames.
 		if (first_formation)
 		{
 			if (red_cylinder_fallen && green_cylinder_fallen)
@@ -1072,8 +1072,11 @@ public class Play : UnityEngine.MonoBehaviour
 					UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Green Ball(Clone)"));
 					UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Blue Ball(Clone)"));
 					UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Yellow Ball(Clone)"));
-					time_finish = UnityEngine.Time.timeSinceLevelLoad;
-					StartCoroutine_Auto(GameOver());
+					if (time_finish <= time_start)
+					{
+						time_finish = UnityEngine.Time.timeSinceLevelLoad;
+						StartCoroutine_Auto(GameOver());
+					}
 				}
 				if (Tutorial_Toggle_Slider.tutorial_toggle_slider_value == 1)
 				{
@@ -1095,8 +1098,11 @@ public class Play : UnityEngine.MonoBehaviour
 					UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Green Ball(Clone)"));
 					UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Blue Ball(Clone)"));
 					UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Yellow Ball(Clone)"));
-					time_finish = UnityEngine.Time.timeSinceLevelLoad;
-					StartCoroutine_Auto(GameOver());
+					if (time_finish <= time_start)
+					{
+						time_finish = UnityEngine.Time.timeSinceLevelLoad;
+						StartCoroutine_Auto(GameOver());
+					}
 				}
 				if (Tutorial_Toggle_Slider.tutorial_toggle_slider_value == 1)
 				{
@@ -1108,8 +1114,7 @@ public class Play : UnityEngine.MonoBehaviour
 			}
 		}
 		// From the second formation onward, the losing pairs end the game with no tutorial branch.
-		// time_finish is taken on every frame the condition holds, so it records the last of those
-		// frames.
+		// time_finish is taken on the first frame the condition holds.
 		if (second_formation)
 		{
 			if (red_cylinder_fallen && blue_cylinder_fallen)
@@ -1122,8 +1127,11 @@ public class Play : UnityEngine.MonoBehaviour
 				UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Green Ball(Clone)"));
 				UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Blue Ball(Clone)"));
 				UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Yellow Ball(Clone)"));
-				time_finish = UnityEngine.Time.timeSinceLevelLoad;
-				StartCoroutine_Auto(GameOver());
+				if (time_finish <= time_start)
+				{
+					time_finish = UnityEngine.Time.timeSinceLevelLoad;
+					StartCoroutine_Auto(GameOver());
+				}
 			}
 			if (green_cylinder_fallen && yellow_cylinder_fallen)
 			{
@@ -1135,8 +1143,11 @@ public class Play : UnityEngine.MonoBehaviour
 				UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Green Ball(Clone)"));
 				UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Blue Ball(Clone)"));
 				UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Yellow Ball(Clone)"));
-				time_finish = UnityEngine.Time.timeSinceLevelLoad;
-				StartCoroutine_Auto(GameOver());
+				if (time_finish <= time_start)
+				{
+					time_finish = UnityEngine.Time.timeSinceLevelLoad;
+					StartCoroutine_Auto(GameOver());
+				}
 			}
 		}
 		if (third_formation)
@@ -1151,8 +1162,11 @@ public class Play : UnityEngine.MonoBehaviour
 				UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Green Ball(Clone)"));
 				UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Blue Ball(Clone)"));
 				UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Yellow Ball(Clone)"));
-				time_finish = UnityEngine.Time.timeSinceLevelLoad;
-				StartCoroutine_Auto(GameOver());
+				if (time_finish <= time_start)
+				{
+					time_finish = UnityEngine.Time.timeSinceLevelLoad;
+					StartCoroutine_Auto(GameOver());
+				}
 			}
 			if (blue_cylinder_fallen && red_cylinder_fallen)
 			{
@@ -1164,8 +1178,11 @@ public class Play : UnityEngine.MonoBehaviour
 				UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Green Ball(Clone)"));
 				UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Blue Ball(Clone)"));
 				UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Yellow Ball(Clone)"));
-				time_finish = UnityEngine.Time.timeSinceLevelLoad;
-				StartCoroutine_Auto(GameOver());
+				if (time_finish <= time_start)
+				{
+					time_finish = UnityEngine.Time.timeSinceLevelLoad;
+					StartCoroutine_Auto(GameOver());
+				}
 			}
 		}
 		if (fourth_formation)
@@ -1180,8 +1197,11 @@ public class Play : UnityEngine.MonoBehaviour
 				UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Green Ball(Clone)"));
 				UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Blue Ball(Clone)"));
 				UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Yellow Ball(Clone)"));
-				time_finish = UnityEngine.Time.timeSinceLevelLoad;
-				StartCoroutine_Auto(GameOver());
+				if (time_finish <= time_start)
+				{
+					time_finish = UnityEngine.Time.timeSinceLevelLoad;
+					StartCoroutine_Auto(GameOver());
+				}
 			}
 			if (red_cylinder_fallen && yellow_cylinder_fallen)
 			{
@@ -1193,8 +1213,11 @@ public class Play : UnityEngine.MonoBehaviour
 				UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Green Ball(Clone)"));
 				UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Blue Ball(Clone)"));
 				UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Yellow Ball(Clone)"));
-				time_finish = UnityEngine.Time.timeSinceLevelLoad;
-				StartCoroutine_Auto(GameOver());
+				if (time_finish <= time_start)
+				{
+					time_finish = UnityEngine.Time.timeSinceLevelLoad;
+					StartCoroutine_Auto(GameOver());
+				}
 			}
 		}
 		if (fifth_formation)
@@ -1209,8 +1232,11 @@ public class Play : UnityEngine.MonoBehaviour
 				UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Green Ball(Clone)"));
 				UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Blue Ball(Clone)"));
 				UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Yellow Ball(Clone)"));
-				time_finish = UnityEngine.Time.timeSinceLevelLoad;
-				StartCoroutine_Auto(GameOver());
+				if (time_finish <= time_start)
+				{
+					time_finish = UnityEngine.Time.timeSinceLevelLoad;
+					StartCoroutine_Auto(GameOver());
+				}
 			}
 			if (blue_cylinder_fallen && green_cylinder_fallen)
 			{
@@ -1222,8 +1248,11 @@ public class Play : UnityEngine.MonoBehaviour
 				UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Green Ball(Clone)"));
 				UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Blue Ball(Clone)"));
 				UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Yellow Ball(Clone)"));
-				time_finish = UnityEngine.Time.timeSinceLevelLoad;
-				StartCoroutine_Auto(GameOver());
+				if (time_finish <= time_start)
+				{
+					time_finish = UnityEngine.Time.timeSinceLevelLoad;
+					StartCoroutine_Auto(GameOver());
+				}
 			}
 		}
 	}
@@ -1414,10 +1443,11 @@ public class Play : UnityEngine.MonoBehaviour
 			StartCoroutine_Auto(DisplayScore());
 			StartCoroutine_Auto(DisplayTimeElapsed());
 		}
-		// This reads the plane position right after its 0.5 s tween has only just started, so
-		// these displays start only if the plane is already at y 0. With a new high score, the
-		// branch above has already started them.
-		if (UnityEngine.GameObject.Find("Game Over Plane(Clone)").transform.position.y == 0)
+		// Once the plane's 0.5 s tween has brought it to y 0, these displays start, unless the
+		// branch above has already started them (DisplayTimeElapsed clears
+		// calculate_time_elapsed as it starts).
+		yield return new UnityEngine.WaitForSeconds(0.5f);
+		if (calculate_time_elapsed && UnityEngine.GameObject.Find("Game Over Plane(Clone)").transform.position.y == 0)
 		{
 			StartCoroutine_Auto(DisplayScore());
 			StartCoroutine_Auto(DisplayTimeElapsed());
@@ -1425,8 +1455,8 @@ public class Play : UnityEngine.MonoBehaviour
 	}
 
 	/// <summary>
-	/// This waits one second and then moves the transform toward the target by at most `speed`
-	/// units per frame.
+	/// This waits one second and then, for one second, moves the transform toward the target by at
+	/// most `speed` units per frame.
 	/// </summary>
 	public virtual System.Collections.IEnumerator Play_Movement(UnityEngine.Transform thisTransform, UnityEngine.Vector3 vector, Single speed)
 	{
@@ -1435,6 +1465,7 @@ public class Play : UnityEngine.MonoBehaviour
 		while (t < 1f)
 		{
 			thisTransform.position = UnityEngine.Vector3.MoveTowards(thisTransform.position, vector, speed);
+			t += UnityEngine.Time.deltaTime;
 			yield return null;
 		}
 	}

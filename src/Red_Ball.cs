@@ -69,13 +69,13 @@ public class Red_Ball : UnityEngine.MonoBehaviour
 			Formations.formations_boolean = false;
 		}
 		// This scene lookup runs every frame. While the pause menu exists, the Rigidbody is
-		// removed so the ball freezes. Otherwise one is added each frame, so the ball carries a
+		// removed so the ball freezes. Otherwise a missing one is added, so the ball carries a
 		// Rigidbody whenever play resumes.
 		if (UnityEngine.GameObject.Find("Pause Menu(Clone)"))
 		{
 			UnityEngine.Object.Destroy(GetComponent(typeof(UnityEngine.Rigidbody)));
 		}
-		else
+		else if (!rigidbody)
 		{
 			gameObject.AddComponent(typeof(UnityEngine.Rigidbody));
 		}
@@ -123,7 +123,7 @@ public class Red_Ball : UnityEngine.MonoBehaviour
 					var position = transform.position;
 					position.y = new_y;
 					transform.position = position;
-					UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Red Ball(Clone)"));
+					UnityEngine.Object.Destroy(gameObject);
 				}
 			}
 			// Hitting a wrong colour knocks that cylinder over once; its fallen flag blocks
@@ -226,7 +226,7 @@ public class Red_Ball : UnityEngine.MonoBehaviour
 					var position = transform.position;
 					position.y = new_y;
 					transform.position = position;
-					UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Red Ball(Clone)"));
+					UnityEngine.Object.Destroy(gameObject);
 				}
 			}
 			if (!Play.green_cylinder_fallen)
@@ -327,7 +327,7 @@ public class Red_Ball : UnityEngine.MonoBehaviour
 					var position = transform.position;
 					position.y = new_y;
 					transform.position = position;
-					UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Red Ball(Clone)"));
+					UnityEngine.Object.Destroy(gameObject);
 				}
 			}
 			if (!Play.green_cylinder_fallen)
@@ -428,7 +428,7 @@ public class Red_Ball : UnityEngine.MonoBehaviour
 					var position = transform.position;
 					position.y = new_y;
 					transform.position = position;
-					UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Red Ball(Clone)"));
+					UnityEngine.Object.Destroy(gameObject);
 				}
 			}
 			if (!Play.green_cylinder_fallen)
@@ -442,7 +442,7 @@ public class Red_Ball : UnityEngine.MonoBehaviour
 							if (transform.position.x > -8)
 							{
 								UnityEngine.Handheld.Vibrate();
-								UnityEngine.GameObject.Find("Green Cylinder").animation.Play("Green Cylidner Falling Animation First Formation");
+								UnityEngine.GameObject.Find("Green Cylinder").animation.Play("Green Cylinder Falling Animation First Formation");
 								Play.green_cylinder_fallen = true;
 								UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Green Ball(Clone)"));
 								UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Green Ball(Clone)"));
@@ -529,7 +529,7 @@ public class Red_Ball : UnityEngine.MonoBehaviour
 					var position = transform.position;
 					position.y = new_y;
 					transform.position = position;
-					UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Red Ball(Clone)"));
+					UnityEngine.Object.Destroy(gameObject);
 				}
 			}
 			if (!Play.green_cylinder_fallen)
@@ -592,6 +592,11 @@ public class Red_Ball : UnityEngine.MonoBehaviour
 					}
 				}
 			}
+		}
+		// While the pause menu has taken the rigidbody away, the ball is not steered.
+		if (!rigidbody)
+		{
+			return;
 		}
 		// These are vertical gaps between the ball and each platform, measured as ball y minus
 		// platform y. They decide which steering rule applies below.

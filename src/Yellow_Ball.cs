@@ -82,7 +82,7 @@ public class Yellow_Ball : MonoBehaviour {
 		// Prevent the yellow ball to fall until the game starts after pressing the button "Play"
 		if (GameObject.Find ("Pause Menu(Clone)"))
 			Destroy (GetComponent (typeof(Rigidbody)));
-		else
+		else if (!rigidbody)
 			gameObject.AddComponent (typeof(Rigidbody));
 
 		// Actions of the first formation
@@ -129,7 +129,7 @@ public class Yellow_Ball : MonoBehaviour {
                     transform.position = v;
                     // After the ball is moved to y = -20 it is destroyed by the clone name, so
                     // this works only when this object is the instance named "Yellow Ball(Clone)".
-                    Destroy(GameObject.Find("Yellow Ball(Clone)"));
+                    Destroy(gameObject);
                 }
                 
             // Actions to do if the yellow ball hits the red cylinder
@@ -208,7 +208,7 @@ public class Yellow_Ball : MonoBehaviour {
 					Vector3 v = transform.position;
 					v.y = y;
 					transform.position = v;
-					Destroy (GameObject.Find ("Yellow Ball(Clone)"));
+					Destroy (gameObject);
 				}
 				
 			// Actions to do if the yellow ball hits the red cylinder
@@ -236,7 +236,7 @@ public class Yellow_Ball : MonoBehaviour {
 								Handheld.Vibrate ();
 								// This clip name must match the clip on the Green Cylinder exactly
 								// as written, spelling included, or no animation plays.
-								GameObject.Find ("Green Cylinder").animation.Play ("Green Cylidner Falling Animation Second Formation");
+								GameObject.Find ("Green Cylinder").animation.Play ("Green Cylinder Falling Animation Second Formation");
 								Play.green_cylinder_fallen = true;
 								Destroy (GameObject.Find ("Green Ball(Clone)"));
 								Destroy (GameObject.Find ("Glowing Green Ball(Clone)"));
@@ -288,7 +288,7 @@ public class Yellow_Ball : MonoBehaviour {
 					Vector3 v = transform.position;
 					v.y = y;
 					transform.position = v;
-					Destroy (GameObject.Find ("Yellow Ball(Clone)"));
+					Destroy (gameObject);
 				}
 				
 			// Actions to do if the yellow ball hits the red cylinder
@@ -360,7 +360,7 @@ public class Yellow_Ball : MonoBehaviour {
 					Vector3 v = transform.position;
 					v.y = y;
 					transform.position = v;
-					Destroy (GameObject.Find ("Yellow Ball(Clone)"));
+					Destroy (gameObject);
 				}
 				
 			// Actions to do if the yellow ball hits the red cylinder
@@ -437,7 +437,7 @@ public class Yellow_Ball : MonoBehaviour {
 					Vector3 v = transform.position;
 					v.y = y;
 					transform.position = v;
-					Destroy (GameObject.Find ("Yellow Ball(Clone)"));
+					Destroy (gameObject);
 				}
 				
 			// Actions to do if the yellow ball hits the red cylinder
@@ -479,6 +479,10 @@ public class Yellow_Ball : MonoBehaviour {
 								Destroy (GameObject.Find ("Glowing Blue Ball(Clone)"));
 							}
 		}
+
+		// While the pause menu has taken the rigidbody away, the ball is not steered.
+		if (!rigidbody)
+			return;
 
 		// Set the velocity while the yellow ball is in action for the big cuboid
 		var big_cuboid_rigidbody_position_y = transform.position.y - big_cuboid.transform.position.y;

@@ -29,7 +29,8 @@ public class PlayTests
 	public void PlayButtonClearsTheMenuBringsInTheBoardAndCountsDown()
 	{
 		Launch game = new Launch("tutorial toggle slider value=0");
-		string countdown = game.Run("wait 1.1", "click Menu Play Button", "wait 2.1");
+		// A second click on the departing Play button starts nothing more.
+		string countdown = game.Run("wait 1.1", "click Menu Play Button", "wait 1", "click Menu Play Button", "wait 1.1");
 		Assert.Equal(new Vector3(-30, 7, 5), game.Where("Tilt City"));
 		Assert.Equal(new Vector3(-12, -12, 11), game.Where("Red Cylinder"));
 		Assert.Equal(new Vector3(12, -10, 11), game.Where("Yellow Cylinder Halo"));
@@ -80,7 +81,10 @@ public class PlayTests
 		game.Run("touch 100 300", "wait 0.2");
 		Assert.Equal(25, GameObject.Find("Small Cuboid 1").transform.eulerAngles.z, 3);
 		Assert.Equal(25, GameObject.Find("Small Cuboid 2").transform.eulerAngles.z, 3);
-		game.Run("release", "wait 0.2");
+		// A second finger on the right, the first one held, tilts them right.
+		game.Run("touch 1200 300", "wait 0.2");
+		Assert.Equal(335, GameObject.Find("Small Cuboid 1").transform.eulerAngles.z, 3);
+		game.Run("release", "wait 0.1", "touch 100 300", "release", "wait 0.2");
 		Assert.Equal(0, GameObject.Find("Small Cuboid 1").transform.eulerAngles.z, 3);
 		game.Run("touch 1200 300", "wait 0.2");
 		Assert.Equal(335, GameObject.Find("Small Cuboid 2").transform.eulerAngles.z, 3);
@@ -131,6 +135,12 @@ public class PlayTests
 			Engine.Frame();
 		Assert.Equal(-1, Play.score_int);
 		Assert.Equal("-1", Play.score.text);
+
+		// Only the ball that reaches the base goes, not an older one of its kind.
+		ball = game.NextBall();
+		GameObject missed = game.Place(ball.name.Replace("(Clone)", ""), 0, -10.5f);
+		Engine.Frame();
+		Assert.True(ball && !missed);
 	}
 
 	[Fact]
@@ -247,12 +257,13 @@ public class PlayTests
 		Launch game = Launch.Playing();
 		GameObject ball = game.NextBall();
 		GameObject music = GameObject.Find("Background Music");
-		game.Run("wait 1", "key Escape", "wait 0.1");
+		string paused = game.Run("wait 1", "key Escape", "wait 0.1");
 		Assert.NotNull(GameObject.Find("Pause Menu(Clone)"));
 		Assert.True(AudioListener.pause);
 		Vector3 at = ball.transform.position;
 		float time = music.audio.time;
-		game.Run("wait 1");
+		paused += game.Run("wait 1");
+		Assert.DoesNotContain("Exception", paused);
 		Assert.Equal(at, ball.transform.position);
 		Assert.Equal(time, music.audio.time);
 

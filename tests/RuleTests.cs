@@ -58,9 +58,10 @@ public class RuleTests
 						Stand();
 						Play.score_int = 0;
 						GameObject ball = game.Place(glow + colours[colour] + " Ball", mouths[mouth], -8.25f);
-						Engine.Frame();
+						string shown = game.Run("wait 0.02");
 						int over = Over(formation, mouth);
 						string where = glow + colours[colour] + " ball over the " + colours[over] + " cylinder in formation " + (formation + 1);
+						Assert.True(shown.Contains(colours[over] + (over == colour ? " Cylinder Halo: " + colours[over] + " Cylinder Halo Animation" : " Cylinder: " + colours[over] + " Cylinder Falling Animation")), where);
 						Assert.True((over == colour ? (glow == "" ? 1 : 2) : 0) == Play.score_int, where);
 						Assert.True(Enumerable.Range(0, 4).Select(c => c == over && c != colour).SequenceEqual(Fallen()), where);
 						ball.transform.position = new Vector3(0, -100, 11);
@@ -98,21 +99,27 @@ public class RuleTests
 	{
 		var cases = new[]
 		{
-			("difficulty easy=1; difficulty medium=0", 0, 5f),
-			("", 0, 4f),
-			("difficulty medium=0; difficulty hard=1", 0, 3f),
-			("", 20, 3f),
-			("", 40, 2.5f),
-			("", 60, 2f),
+			("difficulty easy=1; difficulty medium=0", 0, 5f, false),
+			("", 0, 4f, false),
+			("difficulty medium=0; difficulty hard=1", 0, 3f, false),
+			("", 20, 3f, false),
+			("", 40, 2.5f, false),
+			("", 60, 2f, false),
+			("", 60, 2.5f, true),
 		};
-		foreach (var (difficulty, score, seconds) in cases)
+		foreach (var (difficulty, score, seconds, one_down) in cases)
 		{
 			Launch game = Launch.Playing(difficulty);
 			Play.score_int = score;
+			Play.red_cylinder_fallen = one_down;
 			game.NextBall();
-			float spawned = Time.time;
 			game.NextBall();
-			Assert.True(System.Math.Abs(Time.time - spawned - seconds) < 0.02f, difficulty + " with a score of " + score);
+			for (int gap = 0; gap < 2; gap++)
+			{
+				float spawned = Time.time;
+				game.NextBall();
+				Assert.True(System.Math.Abs(Time.time - spawned - seconds) < 0.02f, difficulty + " with a score of " + score + (one_down ? ", one cylinder down" : ""));
+			}
 		}
 	}
 
@@ -135,8 +142,10 @@ public class RuleTests
 			string others = others_saved();
 			Play.score_int = score;
 			Play.red_cylinder_fallen = Play.green_cylinder_fallen = true;
+			float fell = Time.timeSinceLevelLoad;
 			game.Run("wait 4");
 			float time = GameObject.Find("Game").GetComponent<Play>().time;
+			Assert.Equal(fell - Play.time_start, time, 1);
 			Assert.Equal(total + time, PlayerPrefs.GetFloat("total time played " + difficulty), 3);
 			Assert.Equal(System.Math.Max(longest, time), PlayerPrefs.GetFloat("longest time played " + difficulty), 3);
 			Assert.Equal(higher ? score : high, PlayerPrefs.GetInt("highscore " + difficulty));

@@ -896,12 +896,13 @@ public class Play : UnityEngine.MonoBehaviour
 		// The pause menu opens only when the tutorial is off, no pause menu exists, the game-over
 		// plane clone is still parked at y 20, the menu play button is away from x 0, and no
 		// countdown digit clone is on screen. Together these keep the pause from opening during
-		// the countdown, the menu or the game-over summary.
+		// the countdown, the menu or the game-over summary. After Play Again or Restart the plane
+		// clone is made again only 1.5 s into play, and until then the rest of Update still runs.
 		if (Tutorial_Toggle_Slider.tutorial_toggle_slider_value == 0)
 		{
 			if (!(UnityEngine.GameObject.Find("Pause Menu(Clone)")))
 			{
-				if (UnityEngine.GameObject.Find("Game Over Plane(Clone)").transform.position.y == 20)
+				if (UnityEngine.GameObject.Find("Game Over Plane(Clone)") && UnityEngine.GameObject.Find("Game Over Plane(Clone)").transform.position.y == 20)
 				{
 					if (UnityEngine.GameObject.Find("Game Over Plane").transform.position.y != 0)
 					{
@@ -1014,7 +1015,7 @@ public class Play : UnityEngine.MonoBehaviour
 		}
 		// While the game-over plane clone is below y 20, any pending spawned ball is removed every
 		// frame, so no ball lands during the game-over slide.
-		if (UnityEngine.GameObject.Find("Game Over Plane(Clone)").transform.position.y < 20)
+		if (UnityEngine.GameObject.Find("Game Over Plane(Clone)") && UnityEngine.GameObject.Find("Game Over Plane(Clone)").transform.position.y < 20)
 		{
 			UnityEngine.Object.Destroy(clone);
 		}

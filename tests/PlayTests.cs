@@ -291,12 +291,13 @@ public class PlayTests
 		Assert.Equal(0, Play.score_int);
 		Assert.Equal("0", Play.score.text);
 		Assert.False(Play.play);
-		Assert.Contains("AudioSource.Play Countdown Finish Beep", game.Run("wait 4.5"));
+		string countdown = game.Run("wait 4.5");
+		Assert.Contains("AudioSource.Play Countdown Finish Beep", countdown);
 		Assert.True(Play.play);
 
-		// Until the restart makes the game-over pieces again, 1.5 s into play, Play.Update stops
-		// short and a touch goes unseen.
-		game.Run("wait 1.6");
+		// The restart makes the game-over pieces again 1.5 s into play; Play.Update goes on
+		// without them.
+		Assert.DoesNotContain("Exception", countdown + game.Run("wait 1.6"));
 		EndGame(game);
 		game.Run("click Play Again Button(Clone)", "wait 0.1");
 		Assert.Equal(1, Time.timeScale);

@@ -101,10 +101,10 @@ public static class Scene
 		statistics.gui_skin = new GUISkin();
 		statistics.white_line_vertical = Art("White Line Vertical");
 		statistics.white_line_horizontal = Art("White Line Horizontal");
-		bb sign_in = game.AddComponent<bb>();
+		Sign_In_Button sign_in = game.AddComponent<Sign_In_Button>();
 		sign_in.gui_skin = new GUISkin();
 		sign_in.sign_in_button = Art("Sign In Button");
-		n leaderboard = game.AddComponent<n>();
+		Leaderboard_Button leaderboard = game.AddComponent<Leaderboard_Button>();
 		leaderboard.gui_skin = new GUISkin();
 		leaderboard.leaderboard_button = Art("Leaderboard Button");
 		GUISkin tutorial_skin = new GUISkin();

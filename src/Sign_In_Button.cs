@@ -2,7 +2,7 @@
 /// Draws the sign-in button on the statistics screen.
 /// </summary>
 [System.Serializable]
-public class bb : UnityEngine.MonoBehaviour
+public class Sign_In_Button : UnityEngine.MonoBehaviour
 {
 	public UnityEngine.GUISkin gui_skin;
 	public UnityEngine.Texture sign_in_button;

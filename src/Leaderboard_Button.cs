@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 [System.Serializable]
 
-public class n : MonoBehaviour {
+public class Leaderboard_Button : MonoBehaviour {
 	
 	//Declare a variable holding a GUI skin called gui_skin.
 	public GUISkin gui_skin;

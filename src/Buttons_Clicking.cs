@@ -159,11 +159,11 @@ public class Buttons_Clicking : MonoBehaviour
 						Time.timeScale = 1;
 						Play.score_int = 0;
 						Play.score.text = "0";
-						Play.i = 0;
+						Play.displayed_score = 0;
 								
-						Play.t = 0;
+						Play.displayed_time = 0;
 						// Elapsed time is measured from this reset point, so it must be set
-						// together with t = 0 or the timer keeps the old run's time.
+						// together with displayed_time = 0 or the timer keeps the old run's time.
 						Play.time_start = Time.timeSinceLevelLoad;
 						Play.total_time_played = true;
 						Play.calculate_time_elapsed = true;

@@ -89,10 +89,10 @@ public class Play : UnityEngine.MonoBehaviour
 	public Single time;
 
 	[NonSerialized]
-	public static Single i;
+	public static Single displayed_score;
 
 	[NonSerialized]
-	public static Single t;
+	public static Single displayed_time;
 
 	[NonSerialized]
 	public static Boolean play;
@@ -288,19 +288,13 @@ public class Play : UnityEngine.MonoBehaviour
 					// keeps its timing through a pause, but no ball reaches the platform.
 					if (UnityEngine.GameObject.Find("Pause Menu(Clone)"))
 					{
-						var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-						var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-						var spawned = (UnityEngine.GameObject)instantiated;
-						clone = spawned;
+						clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 						UnityEngine.Object.Destroy(clone);
 						yield return new UnityEngine.WaitForSeconds(difficulty_time + 3);
 					}
 					else
 					{
-						var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-						var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-						var spawned = (UnityEngine.GameObject)instantiated;
-						clone = spawned;
+						clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 						yield return new UnityEngine.WaitForSeconds(difficulty_time + 3);
 					}
 				}
@@ -308,19 +302,13 @@ public class Play : UnityEngine.MonoBehaviour
 				{
 					if (UnityEngine.GameObject.Find("Pause Menu(Clone)"))
 					{
-						var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-						var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-						var spawned = (UnityEngine.GameObject)instantiated;
-						clone = spawned;
+						clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 						UnityEngine.Object.Destroy(clone);
 						yield return new UnityEngine.WaitForSeconds(difficulty_time + 2);
 					}
 					else
 					{
-						var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-						var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-						var spawned = (UnityEngine.GameObject)instantiated;
-						clone = spawned;
+						clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 						yield return new UnityEngine.WaitForSeconds(difficulty_time + 2);
 					}
 				}
@@ -328,19 +316,13 @@ public class Play : UnityEngine.MonoBehaviour
 				{
 					if (UnityEngine.GameObject.Find("Pause Menu(Clone)"))
 					{
-						var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-						var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-						var spawned = (UnityEngine.GameObject)instantiated;
-						clone = spawned;
+						clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 						UnityEngine.Object.Destroy(clone);
 						yield return new UnityEngine.WaitForSeconds(difficulty_time + 1.5f);
 					}
 					else
 					{
-						var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-						var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-						var spawned = (UnityEngine.GameObject)instantiated;
-						clone = spawned;
+						clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 						yield return new UnityEngine.WaitForSeconds(difficulty_time + 1.5f);
 					}
 				}
@@ -348,19 +330,13 @@ public class Play : UnityEngine.MonoBehaviour
 				{
 					if (UnityEngine.GameObject.Find("Pause Menu(Clone)"))
 					{
-						var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-						var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-						var spawned = (UnityEngine.GameObject)instantiated;
-						clone = spawned;
+						clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 						UnityEngine.Object.Destroy(clone);
 						yield return new UnityEngine.WaitForSeconds(difficulty_time + 1);
 					}
 					else
 					{
-						var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-						var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-						var spawned = (UnityEngine.GameObject)instantiated;
-						clone = spawned;
+						clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 						yield return new UnityEngine.WaitForSeconds(difficulty_time + 1);
 					}
 				}
@@ -380,19 +356,13 @@ public class Play : UnityEngine.MonoBehaviour
 					{
 						if (UnityEngine.GameObject.Find("Pause Menu(Clone)"))
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							UnityEngine.Object.Destroy(clone);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 1);
 						}
 						else
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 1);
 						}
 					}
@@ -400,19 +370,13 @@ public class Play : UnityEngine.MonoBehaviour
 					{
 						if (UnityEngine.GameObject.Find("Pause Menu(Clone)"))
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							UnityEngine.Object.Destroy(clone);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 0.75f);
 						}
 						else
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 0.75f);
 						}
 					}
@@ -420,19 +384,13 @@ public class Play : UnityEngine.MonoBehaviour
 					{
 						if (UnityEngine.GameObject.Find("Pause Menu(Clone)"))
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							UnityEngine.Object.Destroy(clone);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 0.5f);
 						}
 						else
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 0.5f);
 						}
 					}
@@ -450,19 +408,13 @@ public class Play : UnityEngine.MonoBehaviour
 					{
 						if (UnityEngine.GameObject.Find("Pause Menu(Clone)"))
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							UnityEngine.Object.Destroy(clone);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 1);
 						}
 						else
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 1);
 						}
 					}
@@ -470,19 +422,13 @@ public class Play : UnityEngine.MonoBehaviour
 					{
 						if (UnityEngine.GameObject.Find("Pause Menu(Clone)"))
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							UnityEngine.Object.Destroy(clone);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 0.75f);
 						}
 						else
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 0.75f);
 						}
 					}
@@ -490,19 +436,13 @@ public class Play : UnityEngine.MonoBehaviour
 					{
 						if (UnityEngine.GameObject.Find("Pause Menu(Clone)"))
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							UnityEngine.Object.Destroy(clone);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 0.5f);
 						}
 						else
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 0.5f);
 						}
 					}
@@ -519,19 +459,13 @@ public class Play : UnityEngine.MonoBehaviour
 					{
 						if (UnityEngine.GameObject.Find("Pause Menu(Clone)"))
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							UnityEngine.Object.Destroy(clone);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 1);
 						}
 						else
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 1);
 						}
 					}
@@ -539,19 +473,13 @@ public class Play : UnityEngine.MonoBehaviour
 					{
 						if (UnityEngine.GameObject.Find("Pause Menu(Clone)"))
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							UnityEngine.Object.Destroy(clone);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 0.75f);
 						}
 						else
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 0.75f);
 						}
 					}
@@ -559,19 +487,13 @@ public class Play : UnityEngine.MonoBehaviour
 					{
 						if (UnityEngine.GameObject.Find("Pause Menu(Clone)"))
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							UnityEngine.Object.Destroy(clone);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 0.5f);
 						}
 						else
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 0.5f);
 						}
 					}
@@ -588,19 +510,13 @@ public class Play : UnityEngine.MonoBehaviour
 					{
 						if (UnityEngine.GameObject.Find("Pause Menu(Clone)"))
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							UnityEngine.Object.Destroy(clone);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 1);
 						}
 						else
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 1);
 						}
 					}
@@ -608,19 +524,13 @@ public class Play : UnityEngine.MonoBehaviour
 					{
 						if (UnityEngine.GameObject.Find("Pause Menu(Clone)"))
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							UnityEngine.Object.Destroy(clone);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 0.75f);
 						}
 						else
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 0.75f);
 						}
 					}
@@ -628,19 +538,13 @@ public class Play : UnityEngine.MonoBehaviour
 					{
 						if (UnityEngine.GameObject.Find("Pause Menu(Clone)"))
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							UnityEngine.Object.Destroy(clone);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 0.5f);
 						}
 						else
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 0.5f);
 						}
 					}
@@ -657,19 +561,13 @@ public class Play : UnityEngine.MonoBehaviour
 					{
 						if (UnityEngine.GameObject.Find("Pause Menu(Clone)"))
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							UnityEngine.Object.Destroy(clone);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 1);
 						}
 						else
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 1);
 						}
 					}
@@ -677,19 +575,13 @@ public class Play : UnityEngine.MonoBehaviour
 					{
 						if (UnityEngine.GameObject.Find("Pause Menu(Clone)"))
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							UnityEngine.Object.Destroy(clone);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 0.75f);
 						}
 						else
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 0.75f);
 						}
 					}
@@ -697,19 +589,13 @@ public class Play : UnityEngine.MonoBehaviour
 					{
 						if (UnityEngine.GameObject.Find("Pause Menu(Clone)"))
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							UnityEngine.Object.Destroy(clone);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 0.5f);
 						}
 						else
 						{
-							var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-							var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-							var spawned = (UnityEngine.GameObject)instantiated;
-							clone = spawned;
+							clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 							yield return new UnityEngine.WaitForSeconds(difficulty_time + 0.5f);
 						}
 					}
@@ -725,19 +611,13 @@ public class Play : UnityEngine.MonoBehaviour
 				{
 					if (UnityEngine.GameObject.Find("Pause Menu(Clone)"))
 					{
-						var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-						var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-						var spawned = (UnityEngine.GameObject)instantiated;
-						clone = spawned;
+						clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 						UnityEngine.Object.Destroy(clone);
 						yield return new UnityEngine.WaitForSeconds(difficulty_time + 3);
 					}
 					else
 					{
-						var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-						var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-						var spawned = (UnityEngine.GameObject)instantiated;
-						clone = spawned;
+						clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 						yield return new UnityEngine.WaitForSeconds(difficulty_time + 3);
 					}
 				}
@@ -745,19 +625,13 @@ public class Play : UnityEngine.MonoBehaviour
 				{
 					if (UnityEngine.GameObject.Find("Pause Menu(Clone)"))
 					{
-						var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-						var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-						var spawned = (UnityEngine.GameObject)instantiated;
-						clone = spawned;
+						clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 						UnityEngine.Object.Destroy(clone);
 						yield return new UnityEngine.WaitForSeconds(difficulty_time + 2);
 					}
 					else
 					{
-						var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-						var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-						var spawned = (UnityEngine.GameObject)instantiated;
-						clone = spawned;
+						clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 						yield return new UnityEngine.WaitForSeconds(difficulty_time + 2);
 					}
 				}
@@ -765,19 +639,13 @@ public class Play : UnityEngine.MonoBehaviour
 				{
 					if (UnityEngine.GameObject.Find("Pause Menu(Clone)"))
 					{
-						var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-						var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-						var spawned = (UnityEngine.GameObject)instantiated;
-						clone = spawned;
+						clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 						UnityEngine.Object.Destroy(clone);
 						yield return new UnityEngine.WaitForSeconds(difficulty_time + 1.5f);
 					}
 					else
 					{
-						var ball = balls[UnityEngine.Random.Range(0, balls.length)];
-						var instantiated = UnityEngine.Object.Instantiate((UnityEngine.Object)ball, new UnityEngine.Vector3(25, 10, 11), transform.rotation);
-						var spawned = (UnityEngine.GameObject)instantiated;
-						clone = spawned;
+						clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)balls[UnityEngine.Random.Range(0, balls.length)], new UnityEngine.Vector3(25, 10, 11), transform.rotation);
 						yield return new UnityEngine.WaitForSeconds(difficulty_time + 1.5f);
 					}
 				}
@@ -1281,10 +1149,10 @@ public class Play : UnityEngine.MonoBehaviour
 
 	/// <summary>
 	/// This counts the game-over score text up or down to score_int one step per frame, starting
-	/// from the static i. The wait of 0.5 s happens before timeScale is set to 0. The
+	/// from the static displayed_score. The wait of 0.5 s happens before timeScale is set to 0. The
 	/// frame-by-frame steps still advance with timeScale at 0, because yield return null does not
-	/// depend on scaled time. For example, with score 12 and i at 0, the text shows 0 through 12
-	/// over 13 frames and then shows 12 again.
+	/// depend on scaled time. For example, with score 12 and displayed_score at 0, the text shows 0
+	/// through 12 over 13 frames and then shows 12 again.
 	/// </summary>
 	public virtual System.Collections.IEnumerator DisplayScore()
 	{
@@ -1301,10 +1169,10 @@ public class Play : UnityEngine.MonoBehaviour
 		if (score_int > 0)
 		{
 			yield return new UnityEngine.WaitForSeconds(0.5f);
-			while (i <= score_int)
+			while (displayed_score <= score_int)
 			{
-				((UnityEngine.TextMesh)UnityEngine.GameObject.Find("Game Over Score(Clone)").GetComponent(typeof(UnityEngine.TextMesh))).text = ("Score : " + i);
-				i++;
+				((UnityEngine.TextMesh)UnityEngine.GameObject.Find("Game Over Score(Clone)").GetComponent(typeof(UnityEngine.TextMesh))).text = ("Score : " + displayed_score);
+				displayed_score++;
 				UnityEngine.Time.timeScale = 0;
 				yield return null;
 			}
@@ -1313,10 +1181,10 @@ public class Play : UnityEngine.MonoBehaviour
 		if (score_int < 0)
 		{
 			yield return new UnityEngine.WaitForSeconds(0.5f);
-			while (i >= score_int)
+			while (displayed_score >= score_int)
 			{
-				((UnityEngine.TextMesh)UnityEngine.GameObject.Find("Game Over Score(Clone)").GetComponent(typeof(UnityEngine.TextMesh))).text = ("Score : " + i);
-				i--;
+				((UnityEngine.TextMesh)UnityEngine.GameObject.Find("Game Over Score(Clone)").GetComponent(typeof(UnityEngine.TextMesh))).text = ("Score : " + displayed_score);
+				displayed_score--;
 				UnityEngine.Time.timeScale = 0;
 				yield return null;
 			}
@@ -1378,12 +1246,12 @@ public class Play : UnityEngine.MonoBehaviour
 			}
 		}
 		yield return new UnityEngine.WaitForSeconds(0.5f);
-		// The counter advances 5 seconds per frame using the static t, so a 42 s game shows 0, 5,
-		// ..., 40 and then the exact final text below.
-		while (t <= time)
+		// The counter advances 5 seconds per frame using the static displayed_time, so a 42 s game
+		// shows 0, 5, ..., 40 and then the exact final text below.
+		while (displayed_time <= time)
 		{
-			((UnityEngine.TextMesh)UnityEngine.GameObject.Find("Time Elapsed(Clone)").GetComponent(typeof(UnityEngine.TextMesh))).text = ("Time Elapsed : " + (UnityEngine.Mathf.Round(t * 100) / 100));
-			t += 5;
+			((UnityEngine.TextMesh)UnityEngine.GameObject.Find("Time Elapsed(Clone)").GetComponent(typeof(UnityEngine.TextMesh))).text = ("Time Elapsed : " + (UnityEngine.Mathf.Round(displayed_time * 100) / 100));
+			displayed_time += 5;
 			UnityEngine.Time.timeScale = 0;
 			yield return null;
 		}
@@ -1461,7 +1329,7 @@ public class Play : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual System.Collections.IEnumerator Play_Movement(UnityEngine.Transform thisTransform, UnityEngine.Vector3 vector, Single speed)
 	{
-		yield return new UnityEngine.WaitForSeconds((Single)1);
+		yield return new UnityEngine.WaitForSeconds(1);
 		Single t = 0;
 		while (t < 1f)
 		{
@@ -1488,7 +1356,7 @@ public class Play : UnityEngine.MonoBehaviour
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Green Ball(Clone)"));
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Blue Ball(Clone)"));
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Glowing Yellow Ball(Clone)"));
-		yield return new UnityEngine.WaitForSeconds((Single)1);
+		yield return new UnityEngine.WaitForSeconds(1);
 		destroy_balls = false;
 	}
 
@@ -1588,7 +1456,7 @@ public class Play : UnityEngine.MonoBehaviour
 		// it uniformly. Update removes a colour's two entries once that colour's cylinder has
 		// fallen, so the pool shrinks as cylinders fall and the spawn chances shift to the colours
 		// left.
-		balls = (UnityScript.Lang.Array)(System.Array)new UnityEngine.GameObject[] { red_ball, green_ball, blue_ball, yellow_ball, glowing_red_ball, glowing_green_ball, glowing_blue_ball, glowing_yellow_ball };
+		balls = new UnityEngine.GameObject[] { red_ball, green_ball, blue_ball, yellow_ball, glowing_red_ball, glowing_green_ball, glowing_blue_ball, glowing_yellow_ball };
 		red_cylinder_fallen = false;
 		green_cylinder_fallen = false;
 		blue_cylinder_fallen = false;

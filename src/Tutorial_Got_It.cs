@@ -49,15 +49,15 @@ public class Tutorial_Got_It : UnityEngine.MonoBehaviour
             Tutorial.game_over_instruction = false;
             Tutorial.play_trial = false;
             Tutorial.main_platform_instruction = false;
-            UnityEngine.GUI.Label(new UnityEngine.Rect(((float)(UnityEngine.Screen.width / 2.5f)), ((float)(UnityEngine.Screen.height / 20)), ((float)1000), ((float)500)), "Got it ?");
+            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2.5f, UnityEngine.Screen.height / 20, 1000, 500), "Got it ?");
             // The skin is resized after the label is drawn, so the new size first applies on the
             // next OnGUI pass.
-            this.gui_skin_3.label.fixedWidth = ((float)(UnityEngine.Screen.width / 1));
-            this.gui_skin_3.label.fixedHeight = ((float)(UnityEngine.Screen.height / 5));
+            this.gui_skin_3.label.fixedWidth = UnityEngine.Screen.width / 1;
+            this.gui_skin_3.label.fixedHeight = UnityEngine.Screen.height / 5;
             this.gui_skin_3.label.fontSize = UnityEngine.Screen.height / 10;
             // Screen.width / 5.5 and / 2 put the two buttons side by side; at 1100 px wide they
             // start at 200 and 550, each 275 wide.
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float)(UnityEngine.Screen.width / 5.5f)), ((float)(UnityEngine.Screen.height / 1.45f)), ((float)(UnityEngine.Screen.width / 4)), ((float)(UnityEngine.Screen.height / 10))), "I Got it !"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 5.5f, UnityEngine.Screen.height / 1.45f, UnityEngine.Screen.width / 4, UnityEngine.Screen.height / 10), "I Got it !"))
             {
                 // Writing slider value 0 keeps Tutorial_Toggle_Slider.Update from turning
                 // tutorial_on back to true on the next frame.
@@ -74,7 +74,7 @@ public class Tutorial_Got_It : UnityEngine.MonoBehaviour
                 // before this call or the countdown is skipped.
                 this.StartCoroutine_Auto(this.PlayVariable());
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float)(UnityEngine.Screen.width / 2)), ((float)(UnityEngine.Screen.height / 1.45f)), ((float)(UnityEngine.Screen.width / 4)), ((float)(UnityEngine.Screen.height / 10))), "I didn\'t get it !"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2, UnityEngine.Screen.height / 1.45f, UnityEngine.Screen.width / 4, UnityEngine.Screen.height / 10), "I didn\'t get it !"))
             {
                 // Value 1 makes Tutorial_Toggle_Slider.Update keep tutorial_on true and save it,
                 // so the repeat survives the next frame.
@@ -105,7 +105,7 @@ public class Tutorial_Got_It : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator  Wait_For_2_Seconds ()
     {
-        yield return new UnityEngine.WaitForSeconds(((float)2));
+        yield return new UnityEngine.WaitForSeconds(2);
         Tutorial_Got_It.wait_for_2_seconds = true;
     }
 
@@ -114,7 +114,7 @@ public class Tutorial_Got_It : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator  Play_Movement ( UnityEngine.GameObject gameobject ,  UnityEngine.Vector3 vector ,  float time )
     {
-        yield return new UnityEngine.WaitForSeconds(((float)1));
+        yield return new UnityEngine.WaitForSeconds(1);
         iTween.MoveTo(gameobject, vector, time);
     }
 
@@ -128,23 +128,23 @@ public class Tutorial_Got_It : UnityEngine.MonoBehaviour
     {
         if (!Tutorial_Toggle_Slider.tutorial_on)
         {
-            yield return new UnityEngine.WaitForSeconds(((float)1));
+            yield return new UnityEngine.WaitForSeconds(1);
             UnityEngine.GameObject.Find("3(Clone)").animation.Play();
-            yield return new UnityEngine.WaitForSeconds(((float)0.5f));
+            yield return new UnityEngine.WaitForSeconds(0.5f);
             UnityEngine.GameObject.Find("Countdown Beep").audio.Play();
-            yield return new UnityEngine.WaitForSeconds(((float)0.5f));
+            yield return new UnityEngine.WaitForSeconds(0.5f);
             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("3(Clone)"));
             UnityEngine.GameObject.Find("2(Clone)").animation.Play();
-            yield return new UnityEngine.WaitForSeconds(((float)0.5f));
+            yield return new UnityEngine.WaitForSeconds(0.5f);
             UnityEngine.GameObject.Find("Countdown Beep").audio.Play();
-            yield return new UnityEngine.WaitForSeconds(((float)0.5f));
+            yield return new UnityEngine.WaitForSeconds(0.5f);
             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("2(Clone)"));
             UnityEngine.GameObject.Find("1(Clone)").animation.Play();
-            yield return new UnityEngine.WaitForSeconds(((float)0.5f));
+            yield return new UnityEngine.WaitForSeconds(0.5f);
             UnityEngine.GameObject.Find("Countdown Beep").audio.Play();
-            yield return new UnityEngine.WaitForSeconds(((float)0.5f));
+            yield return new UnityEngine.WaitForSeconds(0.5f);
             UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("1(Clone)"));
-            yield return new UnityEngine.WaitForSeconds(((float)0.5f));
+            yield return new UnityEngine.WaitForSeconds(0.5f);
             Play.play = true;
             UnityEngine.GameObject.Find("Countdown Finish Beep").audio.Play();
         }
@@ -160,14 +160,14 @@ public class Tutorial_Got_It : UnityEngine.MonoBehaviour
         this.green_cylinder.animation.Stop();
         this.blue_cylinder.animation.Stop();
         this.yellow_cylinder.animation.Stop();
-        this.StartCoroutine_Auto(this.Play_Movement(this.red_cylinder, new UnityEngine.Vector3(-12, -12, this.red_cylinder.transform.position.z), ((float)1)));
-        this.StartCoroutine_Auto(this.Play_Movement(this.red_cylinder_halo, new UnityEngine.Vector3(-12, -10, this.red_cylinder_halo.transform.position.z), ((float)1)));
-        this.StartCoroutine_Auto(this.Play_Movement(this.green_cylinder, new UnityEngine.Vector3(-5, -12, this.green_cylinder.transform.position.z), ((float)1)));
-        this.StartCoroutine_Auto(this.Play_Movement(this.green_cylinder_halo, new UnityEngine.Vector3(-5, -10, this.green_cylinder_halo.transform.position.z), ((float)1)));
-        this.StartCoroutine_Auto(this.Play_Movement(this.blue_cylinder, new UnityEngine.Vector3(5, -12, this.blue_cylinder.transform.position.z), ((float)1)));
-        this.StartCoroutine_Auto(this.Play_Movement(this.blue_cylinder_halo, new UnityEngine.Vector3(5, -10, this.blue_cylinder_halo.transform.position.z), ((float)1)));
-        this.StartCoroutine_Auto(this.Play_Movement(this.yellow_cylinder, new UnityEngine.Vector3(12, -12, this.yellow_cylinder.transform.position.z), ((float)1)));
-        this.StartCoroutine_Auto(this.Play_Movement(this.yellow_cylinder_halo, new UnityEngine.Vector3(12, -10, this.yellow_cylinder_halo.transform.position.z), ((float)1)));
+        this.StartCoroutine_Auto(this.Play_Movement(this.red_cylinder, new UnityEngine.Vector3(-12, -12, this.red_cylinder.transform.position.z), 1));
+        this.StartCoroutine_Auto(this.Play_Movement(this.red_cylinder_halo, new UnityEngine.Vector3(-12, -10, this.red_cylinder_halo.transform.position.z), 1));
+        this.StartCoroutine_Auto(this.Play_Movement(this.green_cylinder, new UnityEngine.Vector3(-5, -12, this.green_cylinder.transform.position.z), 1));
+        this.StartCoroutine_Auto(this.Play_Movement(this.green_cylinder_halo, new UnityEngine.Vector3(-5, -10, this.green_cylinder_halo.transform.position.z), 1));
+        this.StartCoroutine_Auto(this.Play_Movement(this.blue_cylinder, new UnityEngine.Vector3(5, -12, this.blue_cylinder.transform.position.z), 1));
+        this.StartCoroutine_Auto(this.Play_Movement(this.blue_cylinder_halo, new UnityEngine.Vector3(5, -10, this.blue_cylinder_halo.transform.position.z), 1));
+        this.StartCoroutine_Auto(this.Play_Movement(this.yellow_cylinder, new UnityEngine.Vector3(12, -12, this.yellow_cylinder.transform.position.z), 1));
+        this.StartCoroutine_Auto(this.Play_Movement(this.yellow_cylinder_halo, new UnityEngine.Vector3(12, -10, this.yellow_cylinder_halo.transform.position.z), 1));
     }
 
     /// <summary>

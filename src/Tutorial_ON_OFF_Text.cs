@@ -25,10 +25,10 @@ public class Tutorial_ON_OFF_Text : UnityEngine.MonoBehaviour
                 UnityEngine.GUI.depth = 0;
                 UnityEngine.GUI.skin = this.gui_skin_2;
                 // ON sits at width/2 and OFF at width/1.8; at 900 px wide that is 450 and 500.
-                UnityEngine.GUI.Label(new UnityEngine.Rect(((float)(UnityEngine.Screen.width / 2)), ((float)(UnityEngine.Screen.height / 1.15f)), ((float)1000), ((float)500)), "ON");
-                UnityEngine.GUI.Label(new UnityEngine.Rect(((float)(UnityEngine.Screen.width / 1.8f)), ((float)(UnityEngine.Screen.height / 1.15f)), ((float)1000), ((float)500)), "OFF");
-                this.gui_skin_2.label.fixedWidth = ((float)(UnityEngine.Screen.width / 4));
-                this.gui_skin_2.label.fixedHeight = ((float)(UnityEngine.Screen.height / 20));
+                UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2, UnityEngine.Screen.height / 1.15f, 1000, 500), "ON");
+                UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 1.8f, UnityEngine.Screen.height / 1.15f, 1000, 500), "OFF");
+                this.gui_skin_2.label.fixedWidth = UnityEngine.Screen.width / 4;
+                this.gui_skin_2.label.fixedHeight = UnityEngine.Screen.height / 20;
                 this.gui_skin_2.label.fontSize = UnityEngine.Screen.height / 30;
             }
         }

@@ -15,7 +15,7 @@ public class Tutorial_Repeated_Instantiate : UnityEngine.MonoBehaviour
         {
             // Every ball spawns at (25, 10, 11) with this object's rotation. The scene template
             // must exist for Find to return it.
-            Tutorial.clone = ((UnityEngine.GameObject)UnityEngine.Object.Instantiate(UnityEngine.GameObject.Find("Red Ball"), new UnityEngine.Vector3(((float)25), ((float)10), ((float)11)), this.transform.rotation));
+            Tutorial.clone = ((UnityEngine.GameObject)UnityEngine.Object.Instantiate(UnityEngine.GameObject.Find("Red Ball"), new UnityEngine.Vector3(25, 10, 11), this.transform.rotation));
             // The clone is renamed so the Find just below can detect it.
             Tutorial.clone.name = "Red Ball(Clone)";
             // If the clone is found, the flag is cleared and later blocks are skipped this frame,
@@ -28,7 +28,7 @@ public class Tutorial_Repeated_Instantiate : UnityEngine.MonoBehaviour
         }
         if (Tutorial.repeated_instantiate && Tutorial.green_ball_tutorial)
         {
-            Tutorial.clone = ((UnityEngine.GameObject)UnityEngine.Object.Instantiate(UnityEngine.GameObject.Find("Green Ball"), new UnityEngine.Vector3(((float)25), ((float)10), ((float)11)), this.transform.rotation));
+            Tutorial.clone = ((UnityEngine.GameObject)UnityEngine.Object.Instantiate(UnityEngine.GameObject.Find("Green Ball"), new UnityEngine.Vector3(25, 10, 11), this.transform.rotation));
             Tutorial.clone.name = "Green Ball(Clone)";
             if (UnityEngine.GameObject.Find("Green Ball(Clone)"))
             {
@@ -38,7 +38,7 @@ public class Tutorial_Repeated_Instantiate : UnityEngine.MonoBehaviour
         }
         if (Tutorial.repeated_instantiate && Tutorial.blue_ball_tutorial)
         {
-            Tutorial.clone = ((UnityEngine.GameObject)UnityEngine.Object.Instantiate(UnityEngine.GameObject.Find("Blue Ball"), new UnityEngine.Vector3(((float)25), ((float)10), ((float)11)), this.transform.rotation));
+            Tutorial.clone = ((UnityEngine.GameObject)UnityEngine.Object.Instantiate(UnityEngine.GameObject.Find("Blue Ball"), new UnityEngine.Vector3(25, 10, 11), this.transform.rotation));
             Tutorial.clone.name = "Blue Ball(Clone)";
             if (UnityEngine.GameObject.Find("Blue Ball(Clone)"))
             {
@@ -48,7 +48,7 @@ public class Tutorial_Repeated_Instantiate : UnityEngine.MonoBehaviour
         }
         if (Tutorial.repeated_instantiate && Tutorial.yellow_ball_tutorial)
         {
-            Tutorial.clone = ((UnityEngine.GameObject)UnityEngine.Object.Instantiate(UnityEngine.GameObject.Find("Yellow Ball"), new UnityEngine.Vector3(((float)25), ((float)10), ((float)11)), this.transform.rotation));
+            Tutorial.clone = ((UnityEngine.GameObject)UnityEngine.Object.Instantiate(UnityEngine.GameObject.Find("Yellow Ball"), new UnityEngine.Vector3(25, 10, 11), this.transform.rotation));
             Tutorial.clone.name = "Yellow Ball(Clone)";
             if (UnityEngine.GameObject.Find("Yellow Ball(Clone)"))
             {

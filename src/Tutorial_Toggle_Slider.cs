@@ -42,15 +42,15 @@ public class Tutorial_Toggle_Slider : UnityEngine.MonoBehaviour
             {
                 UnityEngine.GUI.depth = 0;
                 UnityEngine.GUI.skin = this.gui_skin;
-                this.gui_skin.horizontalSlider.fixedHeight = ((float)(UnityEngine.Screen.height / 10));
-                this.gui_skin.horizontalSliderThumb.fixedHeight = ((float)(UnityEngine.Screen.height / 10));
-                this.gui_skin.horizontalSliderThumb.fixedWidth = ((float)(UnityEngine.Screen.width / 15));
+                this.gui_skin.horizontalSlider.fixedHeight = UnityEngine.Screen.height / 10;
+                this.gui_skin.horizontalSliderThumb.fixedHeight = UnityEngine.Screen.height / 10;
+                this.gui_skin.horizontalSliderThumb.fixedWidth = UnityEngine.Screen.width / 15;
                 // The slider runs from 1 on the left to 0 on the right, and the int cast drops the
                 // fraction. Any value below 1 becomes 0, so only the far left end means on.
-                Tutorial_Toggle_Slider.tutorial_toggle_slider_value = ((int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect(((float)(UnityEngine.Screen.width / 2)), ((float)(UnityEngine.Screen.height / 1.3f)), ((float)(UnityEngine.Screen.width / 10)), ((float)(UnityEngine.Screen.height / 10))), ((float)Tutorial_Toggle_Slider.tutorial_toggle_slider_value), ((float)1), ((float)0)));
-                UnityEngine.GUI.Label(new UnityEngine.Rect(((float)(UnityEngine.Screen.width / 3)), ((float)(UnityEngine.Screen.height / 1.3f)), ((float)1000), ((float)500)), "Tutorial");
-                this.gui_skin.label.fixedWidth = ((float)(UnityEngine.Screen.width / 2));
-                this.gui_skin.label.fixedHeight = ((float)(UnityEngine.Screen.height / 10));
+                Tutorial_Toggle_Slider.tutorial_toggle_slider_value = ((int)UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect(UnityEngine.Screen.width / 2, UnityEngine.Screen.height / 1.3f, UnityEngine.Screen.width / 10, UnityEngine.Screen.height / 10), Tutorial_Toggle_Slider.tutorial_toggle_slider_value, 1, 0));
+                UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 3, UnityEngine.Screen.height / 1.3f, 1000, 500), "Tutorial");
+                this.gui_skin.label.fixedWidth = UnityEngine.Screen.width / 2;
+                this.gui_skin.label.fixedHeight = UnityEngine.Screen.height / 10;
                 this.gui_skin.label.fontSize = UnityEngine.Screen.height / 15;
             }
         }

@@ -116,12 +116,12 @@ public class Tutorial_Trial_Success : UnityEngine.MonoBehaviour
         if (Tutorial.play_trial && Tutorial_Trial_Success.trial_success)
         {
             // Straightens both small cuboids and the big cuboid while the praise is shown.
-            UnityEngine.GameObject.Find("Small Cuboid 1").transform.rotation = UnityEngine.Quaternion.Euler(((float)0), ((float)0), ((float)0));
-            UnityEngine.GameObject.Find("Small Cuboid 2").transform.rotation = UnityEngine.Quaternion.Euler(((float)0), ((float)0), ((float)0));
-            UnityEngine.GameObject.Find("Big Cuboid").transform.rotation = UnityEngine.Quaternion.Euler(((float)0), ((float)0), ((float)0));
-            UnityEngine.GUI.Label(new UnityEngine.Rect(((float)(UnityEngine.Screen.width / 3)), ((float)(UnityEngine.Screen.height / 20)), ((float)1000), ((float)500)), "EXCELLENT !");
-            this.gui_skin_3.label.fixedWidth = ((float)(UnityEngine.Screen.width / 1));
-            this.gui_skin_3.label.fixedHeight = ((float)(UnityEngine.Screen.height / 5));
+            UnityEngine.GameObject.Find("Small Cuboid 1").transform.rotation = UnityEngine.Quaternion.Euler(0, 0, 0);
+            UnityEngine.GameObject.Find("Small Cuboid 2").transform.rotation = UnityEngine.Quaternion.Euler(0, 0, 0);
+            UnityEngine.GameObject.Find("Big Cuboid").transform.rotation = UnityEngine.Quaternion.Euler(0, 0, 0);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 3, UnityEngine.Screen.height / 20, 1000, 500), "EXCELLENT !");
+            this.gui_skin_3.label.fixedWidth = UnityEngine.Screen.width / 1;
+            this.gui_skin_3.label.fixedHeight = UnityEngine.Screen.height / 5;
             this.gui_skin_3.label.fontSize = UnityEngine.Screen.height / 10;
             ((UnityEngine.TextMesh)UnityEngine.GameObject.Find("Score").GetComponent(typeof(UnityEngine.TextMesh))).text = "0";
             Tutorial.try_again = false;
@@ -138,7 +138,7 @@ public class Tutorial_Trial_Success : UnityEngine.MonoBehaviour
 
     public virtual System.Collections.IEnumerator  Wait_For_2_Seconds ()
     {
-        yield return new UnityEngine.WaitForSeconds(((float)2));
+        yield return new UnityEngine.WaitForSeconds(2);
         Tutorial_Trial_Success.wait_for_2_seconds = true;
     }
 
@@ -147,7 +147,7 @@ public class Tutorial_Trial_Success : UnityEngine.MonoBehaviour
         Tutorial_Trial_Success.trial_success = false;
         Tutorial_Trial_Success.wait_for_2_seconds = false;
         // Holds 1 to 4 as boxed ints, which is why reads go through UnboxInt32.
-        Tutorial_Trial_Success.numbers_1_to_4 = (System.Array)new int[]{1, 2, 3, 4};
+        Tutorial_Trial_Success.numbers_1_to_4 = new int[]{1, 2, 3, 4};
     }
 
 }

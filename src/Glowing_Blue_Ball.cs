@@ -717,26 +717,26 @@ public class Glowing_Blue_Ball : MonoBehaviour {
 			return;
 		}
 
-		float collider_main_big_cuboid = transform.position.y - big_cuboid.transform.position.y;
+		float big_cuboid_distance = transform.position.y - big_cuboid.transform.position.y;
 		// These are vertical gaps from the ball to each platform; a positive value means the ball
 		// is above it.
-		float collider_main_small_cuboid_1 = transform.position.y - small_cuboid_1.transform.position.y;
-		float collider_main_small_cuboid_2 = transform.position.y - small_cuboid_2.transform.position.y;
+		float small_cuboid_1_distance = transform.position.y - small_cuboid_1.transform.position.y;
+		float small_cuboid_2_distance = transform.position.y - small_cuboid_2.transform.position.y;
 		
 		// Far above the big cuboid the ball is pushed left hard. A gap of 7 gives velocity (-10,
 		// -9.81, 0), and a gap of 5 gives (-5, -9.81, 0). A fixed y of -9.81 replaces gravity's
 		// build-up with a constant fall speed.
-		if(collider_main_big_cuboid > 6)
+		if(big_cuboid_distance > 6)
 		{
 			rigidbody.velocity = new Vector3(-10, -9.81f, 0);
 		}
 		
-		if(collider_main_big_cuboid > 4 && collider_main_big_cuboid <= 6)
+		if(big_cuboid_distance > 4 && big_cuboid_distance <= 6)
 		{
 			rigidbody.velocity = new Vector3(-5, -9.81f, 0);
 		}
 		
-		if(collider_main_big_cuboid <= 4)
+		if(big_cuboid_distance <= 4)
 		{
 			// rotation.z is the quaternion's z component. Its sign gives the tilt direction, and
 			// only the side of x = 0 that the tilt points into gets a 1-unit push back toward the
@@ -761,7 +761,7 @@ public class Glowing_Blue_Ball : MonoBehaviour {
 		// The small-cuboid blocks run after the big-cuboid ones and overwrite velocity, so when
 		// several platforms are within range the last matching block wins. Small cuboid 1 acts
 		// only on balls with x < 0.
-		if(collider_main_small_cuboid_1 <= 3)
+		if(small_cuboid_1_distance <= 3)
 		{
 			if(small_cuboid_1.transform.rotation.z > 0)
 			{
@@ -781,7 +781,7 @@ public class Glowing_Blue_Ball : MonoBehaviour {
 		}
 		
 		// Small cuboid 2 acts only on balls with x > 0, within 3 units above it.
-		if(collider_main_small_cuboid_2 <= 3)
+		if(small_cuboid_2_distance <= 3)
 		{
 			if(small_cuboid_2.transform.rotation.z > 0)
 			{

@@ -449,25 +449,25 @@ public class Glowing_Green_Ball : MonoBehaviour {
         }
         // Vertical gaps from the ball down to each platform. A positive value means the ball is
         // above that platform, and the steering below compares these gaps against 6, 4 and 3.
-        float i = transform.position.y - big_cuboid.transform.position.y;
-        float t = transform.position.y - small_cuboid_1.transform.position.y;
-        float x = transform.position.y - small_cuboid_2.transform.position.y;
+        float big_cuboid_distance = transform.position.y - big_cuboid.transform.position.y;
+        float small_cuboid_1_distance = transform.position.y - small_cuboid_1.transform.position.y;
+        float small_cuboid_2_distance = transform.position.y - small_cuboid_2.transform.position.y;
         // The velocity rules run in order and each one overwrites rigidbody.velocity, so the last
         // matching rule for this frame wins. With a gap of 7 above the big cuboid, the ball is
         // pushed left at -10. If small cuboid 1 is also within 3 and tilted, its rule replaces
         // that push.
-        if(i > 6) {
+        if(big_cuboid_distance > 6) {
             // The vertical part is always -9.81, so each rule fixes a constant fall speed instead
             // of letting gravity build up speed. Changing only the x part changes the steering.
             rigidbody.velocity = new Vector3(-10, -9.81f, 0);
         }
-        if(i > 4 && i <= 6) {
+        if(big_cuboid_distance > 4 && big_cuboid_distance <= 6) {
             rigidbody.velocity = new Vector3(-5, -9.81f, 0);
         }
         // Close to the big cuboid, the sign of the rotation quaternion's z component chooses the
         // drift direction. The ball is only nudged toward x = 0 (left when x > 0, right when x <
         // 0). At exactly x = 0 or z = 0, the ball keeps the velocity set earlier.
-        if(i <= 4) {
+        if(big_cuboid_distance <= 4) {
             if(big_cuboid.transform.rotation.z > 0) {
                 if(transform.position.x > 0) {
                     rigidbody.velocity = new Vector3(-1, -9.81f, 0);
@@ -482,7 +482,7 @@ public class Glowing_Green_Ball : MonoBehaviour {
         // Small cuboid 1 only steers when the ball is at x < 0. Small cuboid 2 only steers when x
         // > 0. Either way the ball is sent left for a positive z and right for a negative z,
         // whatever side it is on.
-        if(t <= 3) {
+        if(small_cuboid_1_distance <= 3) {
             if(small_cuboid_1.transform.rotation.z > 0) {
                 if(transform.position.x < 0) {
                     rigidbody.velocity = new Vector3(-1, -9.81f, 0);
@@ -494,7 +494,7 @@ public class Glowing_Green_Ball : MonoBehaviour {
                 }
             }
         }
-        if(x <= 3) {
+        if(small_cuboid_2_distance <= 3) {
             if(small_cuboid_2.transform.rotation.z > 0) {
                 if(transform.position.x > 0) {
                     rigidbody.velocity = new Vector3(-1, -9.81f, 0);

@@ -29,10 +29,9 @@ public class Glowing_Red_Ball : MonoBehaviour {
 			{
 				if (this.transform.position.y > -2)
 				{
-					var newY = 4;
-					var temp = this.transform.position;
-					temp.y = newY;
-					this.transform.position = temp;
+					var position = this.transform.position;
+					position.y = 4;
+					this.transform.position = position;
 					Play.big_cuboid_moving_fast_1 = false;
 				}
 			}
@@ -49,10 +48,9 @@ public class Glowing_Red_Ball : MonoBehaviour {
 			{
 				if (this.transform.position.y > -2)
 				{
-					var newY2 = 4;
-					var temp2 = this.transform.position;
-					temp2.y = newY2;
-					this.transform.position = temp2;
+					var position = this.transform.position;
+					position.y = 4;
+					this.transform.position = position;
 					Play.big_cuboid_moving_fast_2 = false;
 				}
 			}
@@ -114,10 +112,9 @@ public class Glowing_Red_Ball : MonoBehaviour {
 						// Moving the ball to y = -20 takes it out of the landing band. This keeps
 						// the +2 from repeating on the next frame, and it also keeps the base
 						// check below from firing in this frame.
-						var newY1 = -20;
-						var temp1 = this.transform.position;
-						temp1.y = newY1;
-						this.transform.position = temp1;
+						var position = this.transform.position;
+						position.y = -20;
+						this.transform.position = position;
 						GameObject.Find("Score Music").audio.Play();
 
 					}
@@ -139,10 +136,9 @@ public class Glowing_Red_Ball : MonoBehaviour {
 				Play.score.text = Play.score_int.ToString ();
 				// The ball is sent to y = -20 so the penalty is taken only once. It stays below
 				// Base as long as Base is above -20.
-				var newY2 = -20;
-				var temp2 = this.transform.position;
-				temp2.y = newY2;
-				this.transform.position = temp2;
+				var position = this.transform.position;
+				position.y = -20;
+				this.transform.position = position;
 				Destroy (gameObject);
 
 	            }
@@ -245,10 +241,9 @@ public class Glowing_Red_Ball : MonoBehaviour {
 							red_cylinder_halo.animation.Play ("Red Cylinder Halo Animation First Formation");
                             Play.score_int += 2;
                             Play.score.text = Play.score_int.ToString();
-							var newY2 = -20;
-							var temp2 = this.transform.position;
-							temp2.y = newY2;
-							this.transform.position = temp2;
+							var position = this.transform.position;
+							position.y = -20;
+							this.transform.position = position;
 							GameObject.Find("Score Music").audio.Play();
 
 						}
@@ -265,10 +260,9 @@ public class Glowing_Red_Ball : MonoBehaviour {
 	
 	                Play.score_int -= 1;
 	                Play.score.text = Play.score_int.ToString ();
-	                var newY3 = -20;
-					var temp3 = this.transform.position;
-					temp3.y = newY3;
-					this.transform.position = temp3;
+					var position = this.transform.position;
+					position.y = -20;
+					this.transform.position = position;
 	                Destroy (gameObject);
 	
 	            }
@@ -364,10 +358,9 @@ if (!(Play.green_cylinder_fallen))
 						red_cylinder_halo.animation.Play ("Red Cylinder Halo Animation Third Formation");
                         Play.score_int += 2;
                         Play.score.text = Play.score_int.ToString();
-						var newY4 = -20;
-						var temp4 = this.transform.position;
-						temp4.y = newY4;
-						this.transform.position = temp4;
+						var position = this.transform.position;
+						position.y = -20;
+						this.transform.position = position;
 						GameObject.Find("Score Music").audio.Play();
 					
 
@@ -385,10 +378,9 @@ if (!(Play.green_cylinder_fallen))
 	
 	                Play.score_int -= 1;
 	                Play.score.text = Play.score_int.ToString ();
-	                var newY5 = -20;
-					var temp5 = this.transform.position;
-					temp5.y = newY5;
-					this.transform.position = temp5;
+					var position = this.transform.position;
+					position.y = -20;
+					this.transform.position = position;
 	                Destroy (gameObject);
 	
 	            }
@@ -485,10 +477,9 @@ if (!(Play.green_cylinder_fallen))
 						red_cylinder_halo.animation.Play ("Red Cylinder Halo Animation Fourth Formation");
                         Play.score_int += 2;
                         Play.score.text = Play.score_int.ToString();
-						var newY6 = -20;
-						var temp6 = this.transform.position;
-						temp6.y = newY6;
-						this.transform.position = temp6;
+						var position = this.transform.position;
+						position.y = -20;
+						this.transform.position = position;
 						GameObject.Find("Score Music").audio.Play();
 					
 
@@ -506,10 +497,9 @@ if (!(Play.green_cylinder_fallen))
 	
 	                Play.score_int -= 1;
 	                Play.score.text = Play.score_int.ToString ();
-	                var newY7 = -20;
-					var temp7 = this.transform.position;
-					temp7.y = newY7;
-					this.transform.position = temp7;
+					var position = this.transform.position;
+					position.y = -20;
+					this.transform.position = position;
 	                Destroy (gameObject);
 	
 	            }
@@ -605,10 +595,9 @@ if (!(Play.green_cylinder_fallen))
 						red_cylinder_halo.animation.Play ("Red Cylinder Halo Animation First Formation");
                         Play.score_int += 2;
                         Play.score.text = Play.score_int.ToString();
-						var newY8 = -20;
-						var temp8 = this.transform.position;
-						temp8.y = newY8;
-						this.transform.position = temp8;
+						var position = this.transform.position;
+						position.y = -20;
+						this.transform.position = position;
 						GameObject.Find("Score Music").audio.Play();
 
 					}
@@ -625,10 +614,9 @@ if (!(Play.green_cylinder_fallen))
 	
 	                Play.score_int -= 1;
 	                Play.score.text = Play.score_int.ToString ();
-	                var newY9 = -20;
-					var temp9 = this.transform.position;
-					temp9.y = newY9;
-					this.transform.position = temp9;
+					var position = this.transform.position;
+					position.y = -20;
+					this.transform.position = position;
 	                Destroy (gameObject);
 	
 	            }

@@ -27,10 +27,9 @@ public class Glowing_Yellow_Ball : MonoBehaviour
                 if (transform.position.y < 2)
                     if (transform.position.y > -2)
                     {
-                        int j = 4;
-                        Vector3 uj = transform.position;
-                        uj.y = j;
-                        transform.position = uj;
+                        Vector3 position = transform.position;
+                        position.y = 4;
+                        transform.position = position;
                        
                         Play.big_cuboid_moving_fast_1 = false;
                     }
@@ -41,10 +40,9 @@ public class Glowing_Yellow_Ball : MonoBehaviour
                 if (transform.position.y < 2)
                     if (transform.position.y > -2)
                     {
-                        int k = 4;
-                        Vector3 vk = transform.position;
-                        vk.y = k;
-                        transform.position = vk;
+                        Vector3 position = transform.position;
+                        position.y = 4;
+                        transform.position = position;
                         Play.big_cuboid_moving_fast_2 = false;
                     }
 
@@ -83,10 +81,9 @@ public class Glowing_Yellow_Ball : MonoBehaviour
                                 // Moving the ball to y = -20 takes it out of the target slab. The
                                 // later cylinder checks in this frame then fail, so one landing
                                 // cannot also topple another cylinder.
-                                int j = -20;
-                                Vector3 w = transform.position;
-                                w.y = j;
-                                transform.position = w;
+                                Vector3 position = transform.position;
+                                position.y = -20;
+                                transform.position = position;
                                 GameObject.Find("Score Music").audio.Play();
                             }
 
@@ -102,10 +99,9 @@ public class Glowing_Yellow_Ball : MonoBehaviour
                     Play.score.text = Play.score_int.ToString();
                     // The ball is sent to y = -20, well below Base, so the floor test cannot fire
                     // again on the next frame.
-                    int j = -20;
-                    Vector3 m = transform.position;
-                    m.y = j;
-                    transform.position = m;
+                    Vector3 position = transform.position;
+                    position.y = -20;
+                    transform.position = position;
                     // This ball goes, whatever other clones of it are in play.
                     Destroy(gameObject);
                 }
@@ -169,10 +165,9 @@ public class Glowing_Yellow_Ball : MonoBehaviour
                                 yellow_cylinder_halo.animation.Play("Yellow Cylinder Halo Animation First Formation");
                                 Play.score_int += 2;
                                 Play.score.text = Play.score_int.ToString();
-                                int j = -20;
-                                Vector3 w = transform.position;
-                                w.y = j;
-                                transform.position = w;
+                                Vector3 position = transform.position;
+                                position.y = -20;
+                                transform.position = position;
                                 GameObject.Find("Score Music").audio.Play();
                             }
 
@@ -181,10 +176,9 @@ public class Glowing_Yellow_Ball : MonoBehaviour
                 {
                     Play.score_int -= 1;
                     Play.score.text = Play.score_int.ToString();
-                    int j = -20;
-                    Vector3 m = transform.position;
-                    m.y = j;
-                    transform.position = m;
+                    Vector3 position = transform.position;
+                    position.y = -20;
+                    transform.position = position;
                     Destroy(gameObject);
                 }
 
@@ -241,10 +235,9 @@ public class Glowing_Yellow_Ball : MonoBehaviour
                                 yellow_cylinder_halo.animation.Play("Yellow Cylinder Halo Animation Third Formation");
                                 Play.score_int += 2;
                                 Play.score.text = Play.score_int.ToString();
-                                int j = -20;
-                                Vector3 w = transform.position;
-                                w.y = j;
-                                transform.position = w;
+                                Vector3 position = transform.position;
+                                position.y = -20;
+                                transform.position = position;
                                 GameObject.Find("Score Music").audio.Play();
                             }
 
@@ -253,10 +246,9 @@ public class Glowing_Yellow_Ball : MonoBehaviour
                 {
                     Play.score_int -= 1;
                     Play.score.text = Play.score_int.ToString();
-                    int j = -20;
-                    Vector3 m = transform.position;
-                    m.y = j;
-                    transform.position = m;
+                    Vector3 position = transform.position;
+                    position.y = -20;
+                    transform.position = position;
                     Destroy(gameObject);
                 }
 
@@ -312,10 +304,9 @@ public class Glowing_Yellow_Ball : MonoBehaviour
                                 yellow_cylinder_halo.animation.Play("Yellow Cylinder Halo Animation First Formation");
                                 Play.score_int += 2;
                                 Play.score.text = Play.score_int.ToString();
-                                int j = -20;
-                                Vector3 w = transform.position;
-                                w.y = j;
-                                transform.position = w;
+                                Vector3 position = transform.position;
+                                position.y = -20;
+                                transform.position = position;
                                 GameObject.Find("Score Music").audio.Play();
                             }
 
@@ -324,10 +315,9 @@ public class Glowing_Yellow_Ball : MonoBehaviour
                 {
                     Play.score_int -= 1;
                     Play.score.text = Play.score_int.ToString();
-                    int j = -20;
-                    Vector3 m = transform.position;
-                    m.y = j;
-                    transform.position = m;
+                    Vector3 position = transform.position;
+                    position.y = -20;
+                    transform.position = position;
                     Destroy(gameObject);
                 }
 
@@ -383,10 +373,9 @@ public class Glowing_Yellow_Ball : MonoBehaviour
                                 yellow_cylinder_halo.animation.Play("Yellow Cylinder Halo Animation Fifth Formation");
                                 Play.score_int += 2;
                                 Play.score.text = Play.score_int.ToString();
-                                int j = -20;
-                                Vector3 w = transform.position;
-                                w.y = j;
-                                transform.position = w;
+                                Vector3 position = transform.position;
+                                position.y = -20;
+                                transform.position = position;
                                 GameObject.Find("Score Music").audio.Play();
                             }
 
@@ -395,10 +384,9 @@ public class Glowing_Yellow_Ball : MonoBehaviour
                 {
                     Play.score_int -= 1;
                     Play.score.text = Play.score_int.ToString();
-                    int j = -20;
-                    Vector3 m = transform.position;
-                    m.y = j;
-                    transform.position = m;
+                    Vector3 position = transform.position;
+                    position.y = -20;
+                    transform.position = position;
                     Destroy(gameObject);
                 }
 
@@ -446,26 +434,27 @@ public class Glowing_Yellow_Ball : MonoBehaviour
         if (!rigidbody)
             return;
         // Rotation Control
-        float f = transform.position.y - big_cuboid.transform.position.y;
-        // f, g and h are how far the ball is above each platform. Positive means the ball is
-        // higher.
-        float g = transform.position.y - small_cuboid_1.transform.position.y;
-        float h = transform.position.y - small_cuboid_2.transform.position.y;
+        float big_cuboid_distance = transform.position.y - big_cuboid.transform.position.y;
+        // The three distances are how far the ball is above each platform. Positive means the ball
+        // is higher.
+        float small_cuboid_1_distance = transform.position.y - small_cuboid_1.transform.position.y;
+        float small_cuboid_2_distance = transform.position.y - small_cuboid_2.transform.position.y;
 
-        // Far above the big platform (f > 6), the ball gets a strong leftward push. For example,
-        // with the ball at y = 10 and the platform at y = 3, f = 7 gives velocity (-10, -9.81, 0).
-        if (f > 6)
+        // Far above the big platform (a distance over 6), the ball gets a strong leftward push. For
+        // example, with the ball at y = 10 and the platform at y = 3, a distance of 7 gives
+        // velocity (-10, -9.81, 0).
+        if (big_cuboid_distance > 6)
             rigidbody.velocity = new Vector3(-10, -9.81f, 0);
 
         // Between 4 and 6 units above, the leftward push is halved to -5.
-        if (f > 4 )
-            if (f <= 6)
+        if (big_cuboid_distance > 4 )
+            if (big_cuboid_distance <= 6)
                 rigidbody.velocity = new Vector3(-5, -9.81f, 0);
 
         // Within 4 units, the sideways push follows the tilt. rotation.z is the quaternion
         // component, not an angle in degrees, and only its sign is used here. A positive tilt
         // pushes a right-side ball left, and a negative tilt pushes a left-side ball right.
-        if (f <= 4)
+        if (big_cuboid_distance <= 4)
         {
             if (big_cuboid.transform.rotation.z > 0)
                 if (transform.position.x > 0)
@@ -478,7 +467,7 @@ public class Glowing_Yellow_Ball : MonoBehaviour
 
         // These checks come after the big platform's, so when both apply in one frame, the small
         // platforms' velocity is the one kept. Small platform 1 only acts on balls left of x = 0.
-        if (g <= 3)
+        if (small_cuboid_1_distance <= 3)
         {
             if (small_cuboid_1.transform.rotation.z > 0)
                 if (transform.position.x < 0)
@@ -490,7 +479,7 @@ public class Glowing_Yellow_Ball : MonoBehaviour
         }
 
         // Small platform 2 only acts on balls right of x = 0.
-        if (h <= 3)
+        if (small_cuboid_2_distance <= 3)
         {
             if (small_cuboid_2.transform.rotation.z > 0)
                 if (transform.position.x > 0)

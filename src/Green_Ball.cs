@@ -50,12 +50,10 @@ public class Green_Ball : MonoBehaviour {
 					//If the ball's y is not less than or equal to -2.
 					if (!(transform.position.y <= -2))
 					{
-						//Equal 4 to y.
-						int y = 4;
 						//Equal the ball's current position to position.
 						Vector3 position = transform.position;
-						//Equal position's y-axis to y.
-						position.y = y;
+						//Equal position's y-axis to 4.
+						position.y = 4;
 						//Equal the ball's current position to the new position.
 						transform.position = position;
 						//Say big_cuboid_moving_fast_1 is not true.
@@ -77,12 +75,10 @@ public class Green_Ball : MonoBehaviour {
 					//If the ball's y is not less than or equal to -2.
 					if (!(transform.position.y <= -2))
 					{
-						//Equal 4 to y.
-						int y = 4;
 						//Equal the ball's current position to position.
 						Vector3 position = transform.position;
-						//Equal position's y-axis to y.
-						position.y = y;
+						//Equal position's y-axis to 4.
+						position.y = 4;
 						//Equal the ball's current position to the new position.
 						transform.position = position;
 						//Say big_cuboid_moving_fast_2 is not true.
@@ -142,12 +138,10 @@ public class Green_Ball : MonoBehaviour {
 								++Play.score_int;
 								//Show score.
 								Play.score.text = Play.score_int.ToString ();
-								//Equal -20 to y.
-								int y = -20;
 								//Equal the ball's current position to position.
 								Vector3 position = transform.position;
-								//Equal position's y-axis to y.
-								position.y = y;
+								//Equal position's y-axis to -20.
+								position.y = -20;
 								//Equal the ball's current position to the new position.
 								transform.position = position;
 								//Play Score Music 2.
@@ -168,12 +162,10 @@ public class Green_Ball : MonoBehaviour {
 					--Play.score_int;
 					//Show score.
 					Play.score.text = Play.score_int.ToString ();
-					//Equal -20 to y.
-					int y = -20;
 					//Equal the ball's current position to position.
 					Vector3 position = transform.position;
-					//Equal position's y-axis to y.
-					position.y = y;
+					//Equal position's y-axis to -20.
+					position.y = -20;
 					//Equal the ball's current position to the new position.
 					transform.position = position;
 					//Destroy the ball.
@@ -315,12 +307,10 @@ public class Green_Ball : MonoBehaviour {
 								++Play.score_int;
 								//Show score.
 								Play.score.text = Play.score_int.ToString ();
-								//Equal -20 to y.
-								int y = -20;
 								//Equal the ball's current position to position.
 								Vector3 position = transform.position;
-								//Equal position's y-axis to y.
-								position.y = y;
+								//Equal position's y-axis to -20.
+								position.y = -20;
 								//Equal the ball's current position to the new position.
 								transform.position = position;
 								//Play Score Music 2.
@@ -341,12 +331,10 @@ public class Green_Ball : MonoBehaviour {
 					--Play.score_int;
 					//Show score.
 					Play.score.text = Play.score_int.ToString ();
-					//Equal -20 to y.
-					int y = -20;
 					//Equal the ball's current position to position.
 					Vector3 position = transform.position;
-					//Equal position's y-axis to y.
-					position.y = y;
+					//Equal position's y-axis to -20.
+					position.y = -20;
 					//Equal the ball's current position to the new position.
 					transform.position = position;
 					//Destroy the ball.
@@ -486,12 +474,10 @@ public class Green_Ball : MonoBehaviour {
 								++Play.score_int;
 								//Show score.
 								Play.score.text = Play.score_int.ToString ();
-								//Equal -20 to y.
-								int y = -20;
 								//Equal the ball's current position to position.
 								Vector3 position = transform.position;
-								//Equal position's y-axis to y.
-								position.y = y;
+								//Equal position's y-axis to -20.
+								position.y = -20;
 								//Equal the ball's current position to the new position.
 								transform.position = position;
 								//Play Score Music 2.
@@ -512,12 +498,10 @@ public class Green_Ball : MonoBehaviour {
 					--Play.score_int;
 					//Show score.
 					Play.score.text = Play.score_int.ToString ();
-					//Equal -20 to y.
-					int y = -20;
 					//Equal the ball's current position to position.
 					Vector3 position = transform.position;
-					//Equal position's y-axis to y.
-					position.y = y;
+					//Equal position's y-axis to -20.
+					position.y = -20;
 					//Equal the ball's current position to the new position.
 					transform.position = position;
 					//Destroy the ball.
@@ -653,12 +637,10 @@ public class Green_Ball : MonoBehaviour {
 								++Play.score_int;
 								//Show score.
 								Play.score.text = Play.score_int.ToString ();
-								//Equal -20 to y.
-								int y = -20;
 								//Equal the ball's current position to position.
 								Vector3 position = transform.position;
-								//Equal position's y-axis to y.
-								position.y = y;
+								//Equal position's y-axis to -20.
+								position.y = -20;
 								//Equal the ball's current position to the new position.
 								transform.position = position;
 								//Play Score Music 2.
@@ -679,12 +661,10 @@ public class Green_Ball : MonoBehaviour {
 					--Play.score_int;
 					//Show score.
 					Play.score.text = Play.score_int.ToString ();
-					//Equal -20 to y.
-					int y = -20;
 					//Equal the ball's current position to position.
 					Vector3 position = transform.position;
-					//Equal position's y-axis to y.
-					position.y = y;
+					//Equal position's y-axis to -20.
+					position.y = -20;
 					//Equal the ball's current position to the new position.
 					transform.position = position;
 					//Destroy the ball.
@@ -821,12 +801,10 @@ public class Green_Ball : MonoBehaviour {
 								++Play.score_int;
 								//Show score.
 								Play.score.text = Play.score_int.ToString ();
-								//Equal -20 to y.
-								int y = -20;
 								//Equal the ball's current position to position.
 								Vector3 position = transform.position;
-								//Equal position's y-axis to y.
-								position.y = y;
+								//Equal position's y-axis to -20.
+								position.y = -20;
 								//Equal the ball's current position to the new position.
 								transform.position = position;
 								//Play Score Music 2.
@@ -847,12 +825,10 @@ public class Green_Ball : MonoBehaviour {
 					--Play.score_int;
 					//Show score.
 					Play.score.text = Play.score_int.ToString ();
-					//Equal -20 to y.
-					int y = -20;
 					//Equal the ball's current position to position.
 					Vector3 position = transform.position;
-					//Equal position's y-axis to y.
-					position.y = y;
+					//Equal position's y-axis to -20.
+					position.y = -20;
 					//Equal the ball's current position to the new position.
 					transform.position = position;
 					//Destroy the ball.

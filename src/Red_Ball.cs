@@ -31,9 +31,8 @@ public class Red_Ball : UnityEngine.MonoBehaviour
 				{
 					if (transform.position.y > -2)
 					{
-						var new_y = 4;
 						var position = transform.position;
-						position.y = new_y;
+						position.y = 4;
 						transform.position = position;
 						Play.big_cuboid_moving_fast_1 = false;
 					}
@@ -49,9 +48,8 @@ public class Red_Ball : UnityEngine.MonoBehaviour
 				{
 					if (transform.position.y > -2)
 					{
-						var new_y = 4;
 						var position = transform.position;
-						position.y = new_y;
+						position.y = 4;
 						transform.position = position;
 						Play.big_cuboid_moving_fast_2 = false;
 					}
@@ -101,9 +99,8 @@ public class Red_Ball : UnityEngine.MonoBehaviour
 								Play.score.text = Play.score_int.ToString();
 								// -20 is below every hit slab and below -4, so formations_boolean
 								// also goes false.
-								var new_y = -20;
 								var position = transform.position;
-								position.y = new_y;
+								position.y = -20;
 								transform.position = position;
 								UnityEngine.GameObject.Find("Score Music 2").audio.Play();
 							}
@@ -119,9 +116,8 @@ public class Red_Ball : UnityEngine.MonoBehaviour
 				{
 					Play.score_int--;
 					Play.score.text = Play.score_int.ToString();
-					var new_y = -20;
 					var position = transform.position;
-					position.y = new_y;
+					position.y = -20;
 					transform.position = position;
 					UnityEngine.Object.Destroy(gameObject);
 				}
@@ -206,9 +202,8 @@ public class Red_Ball : UnityEngine.MonoBehaviour
 								red_cylinder_halo.animation.Play("Red Cylinder Halo Animation First Formation");
 								Play.score_int++;
 								Play.score.text = Play.score_int.ToString();
-								var new_y = -20;
 								var position = transform.position;
-								position.y = new_y;
+								position.y = -20;
 								transform.position = position;
 								UnityEngine.GameObject.Find("Score Music 2").audio.Play();
 							}
@@ -222,9 +217,8 @@ public class Red_Ball : UnityEngine.MonoBehaviour
 				{
 					Play.score_int--;
 					Play.score.text = Play.score_int.ToString();
-					var new_y = -20;
 					var position = transform.position;
-					position.y = new_y;
+					position.y = -20;
 					transform.position = position;
 					UnityEngine.Object.Destroy(gameObject);
 				}
@@ -307,9 +301,8 @@ public class Red_Ball : UnityEngine.MonoBehaviour
 								red_cylinder_halo.animation.Play("Red Cylinder Halo Animation Third Formation");
 								Play.score_int++;
 								Play.score.text = Play.score_int.ToString();
-								var new_y = -20;
 								var position = transform.position;
-								position.y = new_y;
+								position.y = -20;
 								transform.position = position;
 								UnityEngine.GameObject.Find("Score Music 2").audio.Play();
 							}
@@ -323,9 +316,8 @@ public class Red_Ball : UnityEngine.MonoBehaviour
 				{
 					Play.score_int--;
 					Play.score.text = Play.score_int.ToString();
-					var new_y = -20;
 					var position = transform.position;
-					position.y = new_y;
+					position.y = -20;
 					transform.position = position;
 					UnityEngine.Object.Destroy(gameObject);
 				}
@@ -408,9 +400,8 @@ public class Red_Ball : UnityEngine.MonoBehaviour
 								red_cylinder_halo.animation.Play("Red Cylinder Halo Animation Fourth Formation");
 								Play.score_int++;
 								Play.score.text = Play.score_int.ToString();
-								var new_y = -20;
 								var position = transform.position;
-								position.y = new_y;
+								position.y = -20;
 								transform.position = position;
 								UnityEngine.GameObject.Find("Score Music 2").audio.Play();
 							}
@@ -424,9 +415,8 @@ public class Red_Ball : UnityEngine.MonoBehaviour
 				{
 					Play.score_int--;
 					Play.score.text = Play.score_int.ToString();
-					var new_y = -20;
 					var position = transform.position;
-					position.y = new_y;
+					position.y = -20;
 					transform.position = position;
 					UnityEngine.Object.Destroy(gameObject);
 				}
@@ -509,9 +499,8 @@ public class Red_Ball : UnityEngine.MonoBehaviour
 								red_cylinder_halo.animation.Play("Red Cylinder Halo Animation First Formation");
 								Play.score_int++;
 								Play.score.text = Play.score_int.ToString();
-								var new_y = -20;
 								var position = transform.position;
-								position.y = new_y;
+								position.y = -20;
 								transform.position = position;
 								UnityEngine.GameObject.Find("Score Music 2").audio.Play();
 							}
@@ -525,9 +514,8 @@ public class Red_Ball : UnityEngine.MonoBehaviour
 				{
 					Play.score_int--;
 					Play.score.text = Play.score_int.ToString();
-					var new_y = -20;
 					var position = transform.position;
-					position.y = new_y;
+					position.y = -20;
 					transform.position = position;
 					UnityEngine.Object.Destroy(gameObject);
 				}
@@ -600,19 +588,19 @@ public class Red_Ball : UnityEngine.MonoBehaviour
 		}
 		// These are vertical gaps between the ball and each platform, measured as ball y minus
 		// platform y. They decide which steering rule applies below.
-		float big_cuboid_difference = transform.position.y - big_cuboid.transform.position.y;
-		float small_cuboid_1_difference = transform.position.y - small_cuboid_1.transform.position.y;
-		float small_cuboid_2_difference = transform.position.y - small_cuboid_2.transform.position.y;
+		float big_cuboid_distance = transform.position.y - big_cuboid.transform.position.y;
+		float small_cuboid_1_distance = transform.position.y - small_cuboid_1.transform.position.y;
+		float small_cuboid_2_distance = transform.position.y - small_cuboid_2.transform.position.y;
 		// Far above the big cuboid, the ball gets a strong leftward push. For example, with the
 		// ball at 10 and the cuboid at 2, the gap is 8 and vx = -10.
-		if (big_cuboid_difference > 6)
+		if (big_cuboid_distance > 6)
 		{
 			rigidbody.velocity = new UnityEngine.Vector3(-10, -9.81f, 0);
 		}
 		// In the band 4 < gap <= 6, the push is softer: vx = -5.
-		if (big_cuboid_difference > 4)
+		if (big_cuboid_distance > 4)
 		{
-			if (big_cuboid_difference <= 6)
+			if (big_cuboid_distance <= 6)
 			{
 				rigidbody.velocity = new UnityEngine.Vector3(-5, -9.81f, 0);
 			}
@@ -620,7 +608,7 @@ public class Red_Ball : UnityEngine.MonoBehaviour
 		// Close to the big cuboid, the ball drifts toward the downhill side, and only when it is
 		// on the opposite half. The sign of rotation.z (a quaternion component) is used as the
 		// tilt direction.
-		if (big_cuboid_difference <= 4)
+		if (big_cuboid_distance <= 4)
 		{
 			if (big_cuboid.transform.rotation.z > 0)
 			{
@@ -639,7 +627,7 @@ public class Red_Ball : UnityEngine.MonoBehaviour
 		}
 		// The small cuboid 1 rules act only when x < 0, so this platform steers balls on the left
 		// half.
-		if (small_cuboid_1_difference <= 3)
+		if (small_cuboid_1_distance <= 3)
 		{
 			if (small_cuboid_1.transform.rotation.z > 0)
 			{
@@ -657,7 +645,7 @@ public class Red_Ball : UnityEngine.MonoBehaviour
 			}
 		}
 		// The small cuboid 2 rules act only when x > 0, the right half.
-		if (small_cuboid_2_difference <= 3)
+		if (small_cuboid_2_distance <= 3)
 		{
 			if (small_cuboid_2.transform.rotation.z > 0)
 			{

@@ -44,12 +44,11 @@ public class Yellow_Ball : MonoBehaviour {
                     if (transform.position.y > -2)
                     {
                         // Set the yellow ball position at the top
-                        int y = 4;
                         // Vector3 is a struct, so the position is copied, changed and written
                         // back; assigning to transform.position.y directly does not compile.
-                        Vector3 v = transform.position;
-                        v.y = y;
-                        transform.position = v;
+                        Vector3 position = transform.position;
+                        position.y = 4;
+                        transform.position = position;
 
                         // Do not detect the big cuboid anymore
                         Play.big_cuboid_moving_fast_1 = false;
@@ -62,10 +61,9 @@ public class Yellow_Ball : MonoBehaviour {
                     if (transform.position.y > -2)
                     {
                         // Set the yellow ball position at the top
-                        int y = 4;
-                        Vector3 v = transform.position;
-                        v.y = y;
-                        transform.position = v;
+                        Vector3 position = transform.position;
+                        position.y = 4;
+                        transform.position = position;
 
                         // Do not detect the big cuboid anymore
                         Play.big_cuboid_moving_fast_2 = false;
@@ -104,12 +102,11 @@ public class Yellow_Ball : MonoBehaviour {
                                 Play.score_int++;
                                 Play.score.text = Play.score_int.ToString();
                                 // Set the yellow ball player position at the top to hit the next yellow cylinder of the next formations
-                                int y = -20;
                                 // Moving the ball to y = -20 leaves the -8.5 to -8 slice at once,
                                 // so a single pass through the cylinder scores only one point.
-                                Vector3 v = transform.position;
-                                v.y = y;
-                                transform.position = v;
+                                Vector3 position = transform.position;
+                                position.y = -20;
+                                transform.position = position;
                                 // The sound is looked up by name on every hit and throws if "Score
                                 // Music 2" is absent from the scene.
                                 GameObject.Find("Score Music 2").audio.Play();
@@ -123,10 +120,9 @@ public class Yellow_Ball : MonoBehaviour {
                     // base, with no x limit, so a miss anywhere along the base costs one point.
                     Play.score_int--;
                     Play.score.text = Play.score_int.ToString();
-                    int y = -20;
-                    Vector3 v = transform.position;
-                    v.y = y;
-                    transform.position = v;
+                    Vector3 position = transform.position;
+                    position.y = -20;
+                    transform.position = position;
                     // After the ball is moved to y = -20 it is destroyed by the clone name, so
                     // this works only when this object is the instance named "Yellow Ball(Clone)".
                     Destroy(gameObject);
@@ -192,10 +188,9 @@ public class Yellow_Ball : MonoBehaviour {
 								Play.score_int++;
 								Play.score.text = Play.score_int.ToString ();
 								// Set the yellow ball player position at the top to hit the next yellow cylinder of the next formations
-								int y = -20;
-								Vector3 v = transform.position;
-								v.y = y;
-								transform.position = v;
+								Vector3 position = transform.position;
+								position.y = -20;
+								transform.position = position;
 								GameObject.Find ("Score Music 2").audio.Play ();
 							}
 
@@ -204,10 +199,9 @@ public class Yellow_Ball : MonoBehaviour {
 				if (transform.position.y - GameObject.Find ("Base").transform.position.y > 0) {
 					Play.score_int--;
 					Play.score.text = Play.score_int.ToString ();
-					int y = -20;
-					Vector3 v = transform.position;
-					v.y = y;
-					transform.position = v;
+					Vector3 position = transform.position;
+					position.y = -20;
+					transform.position = position;
 					Destroy (gameObject);
 				}
 				
@@ -272,10 +266,9 @@ public class Yellow_Ball : MonoBehaviour {
 								Play.score_int++;
 								Play.score.text = Play.score_int.ToString ();
 								// Set the yellow ball player position at the top to hit the next yellow cylinder of the next formations
-								int y = -20;
-								Vector3 v = transform.position;
-								v.y = y;
-								transform.position = v;
+								Vector3 position = transform.position;
+								position.y = -20;
+								transform.position = position;
 								GameObject.Find ("Score Music 2").audio.Play ();
 							}
 			
@@ -284,10 +277,9 @@ public class Yellow_Ball : MonoBehaviour {
 				if (transform.position.y - GameObject.Find ("Base").transform.position.y > 0) {
 					Play.score_int--;
 					Play.score.text = Play.score_int.ToString ();
-					int y = -20;
-					Vector3 v = transform.position;
-					v.y = y;
-					transform.position = v;
+					Vector3 position = transform.position;
+					position.y = -20;
+					transform.position = position;
 					Destroy (gameObject);
 				}
 				
@@ -344,10 +336,9 @@ public class Yellow_Ball : MonoBehaviour {
 								Play.score_int++;
 								Play.score.text = Play.score_int.ToString ();
 								// Set the yellow ball player position at the top to hit the next yellow cylinder of the next formations
-								int y = -20;
-								Vector3 v = transform.position;
-								v.y = y;
-								transform.position = v;
+								Vector3 position = transform.position;
+								position.y = -20;
+								transform.position = position;
 								GameObject.Find ("Score Music 2").audio.Play ();
 							}
 			
@@ -356,10 +347,9 @@ public class Yellow_Ball : MonoBehaviour {
 				if (transform.position.y - GameObject.Find ("Base").transform.position.y > 0) {
 					Play.score_int--;
 					Play.score.text = Play.score_int.ToString ();
-					int y = -20;
-					Vector3 v = transform.position;
-					v.y = y;
-					transform.position = v;
+					Vector3 position = transform.position;
+					position.y = -20;
+					transform.position = position;
 					Destroy (gameObject);
 				}
 				
@@ -421,10 +411,9 @@ public class Yellow_Ball : MonoBehaviour {
 								Play.score_int++;
 								Play.score.text = Play.score_int.ToString ();
 								// Set the yellow ball player position at the top to hit the next yellow cylinder of the next formations
-								int y = -20;
-								Vector3 v = transform.position;
-								v.y = y;
-								transform.position = v;
+								Vector3 position = transform.position;
+								position.y = -20;
+								transform.position = position;
 								GameObject.Find ("Score Music 2").audio.Play ();
 							}
 			
@@ -433,10 +422,9 @@ public class Yellow_Ball : MonoBehaviour {
 				if (transform.position.y - GameObject.Find ("Base").transform.position.y > 0) {
 					Play.score_int--;
 					Play.score.text = Play.score_int.ToString ();
-					int y = -20;
-					Vector3 v = transform.position;
-					v.y = y;
-					transform.position = v;
+					Vector3 position = transform.position;
+					position.y = -20;
+					transform.position = position;
 					Destroy (gameObject);
 				}
 				
@@ -485,26 +473,26 @@ public class Yellow_Ball : MonoBehaviour {
 			return;
 
 		// Set the velocity while the yellow ball is in action for the big cuboid
-		var big_cuboid_rigidbody_position_y = transform.position.y - big_cuboid.transform.position.y;
+		var big_cuboid_distance = transform.position.y - big_cuboid.transform.position.y;
 		// All three gaps are taken as ball y minus cuboid y, so a positive value means the ball is
 		// above that cuboid; 6 means the ball is six units above it.
-		var small_cuboid_1_rigidbody_position_y = transform.position.y - small_cuboid_1.transform.position.y;
-		var small_cuboid_2_rigidbody_position_y = transform.position.y - small_cuboid_2.transform.position.y;
+		var small_cuboid_1_distance = transform.position.y - small_cuboid_1.transform.position.y;
+		var small_cuboid_2_distance = transform.position.y - small_cuboid_2.transform.position.y;
 
 		// Above 6 units over the big cuboid the ball drifts left at 10 on x while falling at 9.81,
 		// so it moves fast toward the play area before reaching the tilting blocks.
-		if (big_cuboid_rigidbody_position_y > 6)
+		if (big_cuboid_distance > 6)
 			rigidbody.velocity = new Vector3 (-10, -9.81f, 0);
 
 		// Between 4 and 6 units above the big cuboid the drift slows to 5; at exactly 6 this
 		// branch wins because the one above needs strictly more than 6.
-		if (big_cuboid_rigidbody_position_y > 4)
-			if (big_cuboid_rigidbody_position_y <= 6)
+		if (big_cuboid_distance > 4)
+			if (big_cuboid_distance <= 6)
 				rigidbody.velocity = new Vector3 (-5, -9.81f, 0);
 
 		// Within 4 units of the big cuboid the velocity follows its tilt, and is only pushed back
 		// toward x = 0 from the side the tilt faces; otherwise the physics velocity is left alone.
-		if (big_cuboid_rigidbody_position_y <= 4)
+		if (big_cuboid_distance <= 4)
 		{
 			// rotation.z is the quaternion component, not an angle in degrees, so only its sign is
 			// used here: positive for one tilt direction, negative for the other.
@@ -518,7 +506,7 @@ public class Yellow_Ball : MonoBehaviour {
 		}
 			
 		// Set the velocity while the yellow ball is in action for the small cuboid 1
-		if (small_cuboid_1_rigidbody_position_y <= 3)
+		if (small_cuboid_1_distance <= 3)
 		{
 			// Both small cuboid 1 branches require the ball left of x = 0, so this cuboid only
 			// steers a ball on the left half, and its tilt sign picks the push direction.
@@ -532,7 +520,7 @@ public class Yellow_Ball : MonoBehaviour {
 		}
 
 		// Set the velocity while the yellow ball is in action for the small cuboid 2
-		if (small_cuboid_2_rigidbody_position_y <= 3)
+		if (small_cuboid_2_distance <= 3)
 		{
 			// Both small cuboid 2 branches require the ball right of x = 0, mirroring small cuboid
 			// 1 on the right half.

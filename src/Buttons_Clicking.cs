@@ -112,9 +112,9 @@ public class Buttons_Clicking : MonoBehaviour
 					// the tutorial flag is cleared further down instead.
 					if (PlayerPrefs.GetInt("is the game paused from tutorial?") != 1)
 					{
-						Vector3 transparent_plane_1 = GameObject.Find("Transparent Plane").transform.position;
-					    transparent_plane_1.x = -50;
-					    GameObject.Find("Transparent Plane").transform.position = transparent_plane_1;
+						Vector3 plane_position = GameObject.Find("Transparent Plane").transform.position;
+					    plane_position.x = -50;
+					    GameObject.Find("Transparent Plane").transform.position = plane_position;
 					}
 					
 					Play.pause_button_clicked = false;
@@ -168,9 +168,9 @@ public class Buttons_Clicking : MonoBehaviour
 						Play.total_time_played = true;
 						Play.calculate_time_elapsed = true;
 								        
-						Vector3 transparent_plane_2 = GameObject.Find("Transparent Plane").transform.position;
-			            transparent_plane_2.x = -50;
-			            GameObject.Find("Transparent Plane").transform.position = transparent_plane_2;
+						Vector3 plane_position = GameObject.Find("Transparent Plane").transform.position;
+			            plane_position.x = -50;
+			            GameObject.Find("Transparent Plane").transform.position = plane_position;
 			            
 			            GameObject.Find("Big Cuboid").transform.rotation = Quaternion.Euler(0, 0, 0);
 			            
@@ -283,9 +283,9 @@ public class Buttons_Clicking : MonoBehaviour
 					Play.score_int = 0;
 					Play.play = false;
 					
-					Vector3 transparent_plane = GameObject.Find("Transparent Plane").transform.position;
-					transparent_plane.x = -50;
-					GameObject.Find("Transparent Plane").transform.position = transparent_plane;
+					Vector3 plane_position = GameObject.Find("Transparent Plane").transform.position;
+					plane_position.x = -50;
+					GameObject.Find("Transparent Plane").transform.position = plane_position;
 					
 					Play.pause_button_clicked = false;
 					

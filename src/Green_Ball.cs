@@ -105,7 +105,7 @@ public class Green_Ball : MonoBehaviour {
 		if (GameObject.Find ("Pause Menu(Clone)"))
 		{
 			//Destroy the rigidbody if the game has been paused.
-			Destroy (GetComponent (typeof(Rigidbody)) as Rigidbody);
+			Destroy (GetComponent (typeof(Rigidbody)));
 		}
 		//Say if not.
 		else if (!rigidbody)

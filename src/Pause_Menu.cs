@@ -23,18 +23,16 @@ public class Pause_Menu : MonoBehaviour {
 				AudioListener.pause = false;
 				Play.pause_button_clicked = false;
 				if (PlayerPrefs.GetInt ("is the game paused from tutorial?") == 0) {
-					int number = -50;
-					Vector3 tpt = GameObject.Find ("Transparent Plane").transform.position;
-					tpt.x = number;
-					GameObject.Find ("Transparent Plane").transform.position = tpt;
+					Vector3 plane_position = GameObject.Find ("Transparent Plane").transform.position;
+					plane_position.x = -50;
+					GameObject.Find ("Transparent Plane").transform.position = plane_position;
 				} 
 				// Runs after the tutorial-flag check, so when both hold the plane ends at x =
 				// -100, not -50.
 				if (Tutorial_Toggle_Slider.tutorial_toggle_slider_value == 0) {
-					int number = -100;
-					Vector3 tpt = GameObject.Find ("Transparent Plane").transform.position;
-					tpt.x = number;
-					GameObject.Find ("Transparent Plane").transform.position = tpt;
+					Vector3 plane_position = GameObject.Find ("Transparent Plane").transform.position;
+					plane_position.x = -100;
+					GameObject.Find ("Transparent Plane").transform.position = plane_position;
 				}
 				Destroy (GameObject.Find ("Pause Menu(Clone)"));
 				Destroy (GameObject.Find ("Play Button(Clone)"));
@@ -49,10 +47,9 @@ public class Pause_Menu : MonoBehaviour {
 				// The tutorial flag is cleared and the slider set to 1, so a later Escape takes
 				// the -50 branch.
 				PlayerPrefs.SetInt("is the game paused from tutorial?", 0);
-				int number = 0;
-				Vector3 tpt = GameObject.Find ("Transparent Plane").transform.position;
-				tpt.x = number;
-				GameObject.Find ("Transparent Plane").transform.position = tpt;
+				Vector3 plane_position = GameObject.Find ("Transparent Plane").transform.position;
+				plane_position.x = 0;
+				GameObject.Find ("Transparent Plane").transform.position = plane_position;
 				}				
 			}
 		}

@@ -794,9 +794,9 @@ public class Play : UnityEngine.MonoBehaviour
 											// "(Clone)" names are what the spawn loop and GameOver
 											// look up.
 											UnityEngine.AudioListener.pause = true;
-											UnityEngine.Vector3 planePosition = UnityEngine.GameObject.Find("Transparent Plane").transform.position;
-											planePosition.x = 0;
-											UnityEngine.GameObject.Find("Transparent Plane").transform.position = planePosition;
+											UnityEngine.Vector3 plane_position = UnityEngine.GameObject.Find("Transparent Plane").transform.position;
+											plane_position.x = 0;
+											UnityEngine.GameObject.Find("Transparent Plane").transform.position = plane_position;
 											UnityEngine.Object.Instantiate(UnityEngine.GameObject.Find("Pause Menu"), new UnityEngine.Vector3(0, 0, 5), UnityEngine.Quaternion.Euler(270, 0, 0));
 											UnityEngine.Object.Instantiate(UnityEngine.GameObject.Find("Play Button"), new UnityEngine.Vector3(0, 2.5f, 1), UnityEngine.Quaternion.Euler(90, 180, 0));
 											UnityEngine.Object.Instantiate(UnityEngine.GameObject.Find("Restart Button"), new UnityEngine.Vector3(0, 0.9f, 1), UnityEngine.Quaternion.Euler(90, 180, 0));
@@ -839,32 +839,32 @@ public class Play : UnityEngine.MonoBehaviour
 			}
 			if (UnityEngine.Input.touchCount == 1)
 			{
-				UnityEngine.Touch touch3 = UnityEngine.Input.touches[0];
+				UnityEngine.Touch touch = UnityEngine.Input.touches[0];
 				// A touch exactly on the midline (x == width / 2) passes neither side's test, so
 				// it neither tilts the platform nor levels it.
-				if (!(touch3.position.x >= UnityEngine.Screen.width / 2))
+				if (!(touch.position.x >= UnityEngine.Screen.width / 2))
 				{
-					if (touch3.phase == UnityEngine.TouchPhase.Began)
+					if (touch.phase == UnityEngine.TouchPhase.Began)
 					{
 						StartCoroutine_Auto(Rotation(small_cuboid_1.transform, new UnityEngine.Vector3(0, 0, 25), 0.1f));
 						StartCoroutine_Auto(Rotation(small_cuboid_2.transform, new UnityEngine.Vector3(0, 0, 25), 0.1f));
 					}
 					// Lifting the finger returns both cuboids to level (0 on z) over the same 0.1
 					// s.
-					if (touch3.phase == UnityEngine.TouchPhase.Ended)
+					if (touch.phase == UnityEngine.TouchPhase.Ended)
 					{
 						StartCoroutine_Auto(Rotation(small_cuboid_1.transform, new UnityEngine.Vector3(0, 0, 0), 0.1f));
 						StartCoroutine_Auto(Rotation(small_cuboid_2.transform, new UnityEngine.Vector3(0, 0, 0), 0.1f));
 					}
 				}
-				if (!(touch3.position.x <= UnityEngine.Screen.width / 2))
+				if (!(touch.position.x <= UnityEngine.Screen.width / 2))
 				{
-					if (touch3.phase == UnityEngine.TouchPhase.Began)
+					if (touch.phase == UnityEngine.TouchPhase.Began)
 					{
 						StartCoroutine_Auto(Rotation(small_cuboid_1.transform, new UnityEngine.Vector3(0, 0, -25), 0.1f));
 						StartCoroutine_Auto(Rotation(small_cuboid_2.transform, new UnityEngine.Vector3(0, 0, -25), 0.1f));
 					}
-					if (touch3.phase == UnityEngine.TouchPhase.Ended)
+					if (touch.phase == UnityEngine.TouchPhase.Ended)
 					{
 						StartCoroutine_Auto(Rotation(small_cuboid_1.transform, new UnityEngine.Vector3(0, 0, 0), 0.1f));
 						StartCoroutine_Auto(Rotation(small_cuboid_2.transform, new UnityEngine.Vector3(0, 0, 0), 0.1f));
@@ -1279,9 +1279,9 @@ public class Play : UnityEngine.MonoBehaviour
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Restart Button(Clone)"));
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Options Button(Clone)"));
 		UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("Exit Button(Clone)"));
-		UnityEngine.Vector3 planePosition = UnityEngine.GameObject.Find("Transparent Plane").transform.position;
-		planePosition.x = -100;
-		UnityEngine.GameObject.Find("Transparent Plane").transform.position = planePosition;
+		UnityEngine.Vector3 plane_position = UnityEngine.GameObject.Find("Transparent Plane").transform.position;
+		plane_position.x = -100;
+		UnityEngine.GameObject.Find("Transparent Plane").transform.position = plane_position;
 		yield return new UnityEngine.WaitForSeconds(1.5f);
 		Movement(UnityEngine.GameObject.Find("Game Over Plane(Clone)"), new UnityEngine.Vector3(0, 0, 5), 0.5f);
 		Movement(UnityEngine.GameObject.Find("Game Over(Clone)"), new UnityEngine.Vector3(0, 3.5f, 1), 0.5f);

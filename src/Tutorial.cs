@@ -75,7 +75,7 @@ public class Tutorial : MonoBehaviour
 	{
 		// Escape is ignored while a pause menu clone exists, so repeated presses cannot stack
 		// pause menus.
-		if (Input.GetKeyDown(KeyCode.Escape) && !(bool)GameObject.Find("Pause Menu(Clone)")) {
+		if (Input.GetKeyDown(KeyCode.Escape) && !GameObject.Find("Pause Menu(Clone)")) {
 			// Pausing from the tutorial is allowed only while the "Game Over Plane" sits at height
 			// 20 and the tutorial toggle slider is on.
 			if (GameObject.Find("Game Over Plane").transform.position.y == 20 && Tutorial_Toggle_Slider.tutorial_toggle_slider_value == 1) {
@@ -84,12 +84,11 @@ public class Tutorial : MonoBehaviour
 					// menu know it was opened from the tutorial.
 					Tutorial_Toggle_Slider.tutorial_on = false;
 					Tutorial_Toggle_Slider.tutorial_toggle_slider_value = 0;
-					int num = 0;
 					// The "Transparent Plane" is moved to x = 0 to cover the scene and to x = -100
 					// to move it out of view; the steps below toggle it this way.
-					Vector3 vector = GameObject.Find("Transparent Plane").transform.position;
-					vector.x = num;
-					GameObject.Find("Transparent Plane").transform.position = vector;
+					Vector3 plane_position = GameObject.Find("Transparent Plane").transform.position;
+					plane_position.x = 0;
+					GameObject.Find("Transparent Plane").transform.position = plane_position;
 					Instantiate(GameObject.Find("Pause Menu"), new Vector3(0, 0, 5), Quaternion.Euler(270, 0, 0));
 					Instantiate(GameObject.Find("Play Button"), new Vector3(0, 2.5f, 1), Quaternion.Euler(90, 180, 0));
 					Instantiate(GameObject.Find("Restart Button"), new Vector3(0, 0.9f, 1), Quaternion.Euler(90, 180, 0));
@@ -108,10 +107,9 @@ public class Tutorial : MonoBehaviour
 				// The plane stays in place through the first two instruction steps and is only
 				// managed by the ball step afterwards.
 				if (!ball_instruction) {
-					int num = 0;
-					Vector3 vector = GameObject.Find("Transparent Plane").transform.position;
-					vector.x = num;
-					GameObject.Find("Transparent Plane").transform.position = vector;
+					Vector3 plane_position = GameObject.Find("Transparent Plane").transform.position;
+					plane_position.x = 0;
+					GameObject.Find("Transparent Plane").transform.position = plane_position;
 				}
 				GUI.skin = gui_skin_3;
 				if (main_platform_instruction) {
@@ -134,10 +132,9 @@ public class Tutorial : MonoBehaviour
 					}
 					// The clone is pinned to x = 0 for the demo and sent to x = -100 once the step
 					// is dismissed.
-					int num2 = 0;
-					Vector3 vector = GameObject.Find("Big Cuboid (Clone)").transform.position;
-					vector.x = num2;
-					GameObject.Find("Big Cuboid (Clone)").transform.position = vector;
+					Vector3 big_cuboid_position = GameObject.Find("Big Cuboid (Clone)").transform.position;
+					big_cuboid_position.x = 0;
+					GameObject.Find("Big Cuboid (Clone)").transform.position = big_cuboid_position;
 					GUI.Label(new Rect(Screen.width / 6, Screen.height / 3, 1000, 500), "Tilt the device to tilt the main platform");
 					gui_skin_3.label.fixedWidth = Screen.width / 1;
 					gui_skin_3.label.fixedHeight = Screen.height / 10;
@@ -146,10 +143,9 @@ public class Tutorial : MonoBehaviour
 					gui_skin_3.button.fontSize = Screen.height / 16;
 					if (GUI.Button(new Rect(Screen.width / 2.8f, Screen.height / 1.45f, Screen.width / 3.5f, Screen.height / 10), "Okay, Got It !")) {
 						GameObject.Find("Big Cuboid").transform.rotation = Quaternion.Euler(0, 0, 0);
-						int num3 = -100;
-						Vector3 vector2 = GameObject.Find("Big Cuboid (Clone)").transform.position;
-						vector2.x = num3;
-						GameObject.Find("Big Cuboid (Clone)").transform.position = vector2;
+						Vector3 big_cuboid_hidden = GameObject.Find("Big Cuboid (Clone)").transform.position;
+						big_cuboid_hidden.x = -100;
+						GameObject.Find("Big Cuboid (Clone)").transform.position = big_cuboid_hidden;
 						main_platform_instruction = false;
 						secondary_platform_instruction = true;
 					}
@@ -175,23 +171,23 @@ public class Tutorial : MonoBehaviour
 					// A single touch tilts the platforms toward its side while held and levels
 					// them when it ends; a touch exactly on the centre line matches neither side.
 					if (Input.touchCount == 1) {
-						Touch touch3 = Input.touches[0];
-						if (!(touch3.position.x >= Screen.width / 2)) {
-							if (touch3.phase == TouchPhase.Began) {
+						Touch touch = Input.touches[0];
+						if (!(touch.position.x >= Screen.width / 2)) {
+							if (touch.phase == TouchPhase.Began) {
 								StartCoroutine(Rotation(GameObject.Find("Small Cuboid 1 (Clone)").transform, new Vector3(0, 0, 25), 0.1f));
 								StartCoroutine(Rotation(GameObject.Find("Small Cuboid 2 (Clone)").transform, new Vector3(0, 0, 25), 0.1f));
 							}
-							if (touch3.phase == TouchPhase.Ended) {
+							if (touch.phase == TouchPhase.Ended) {
 								StartCoroutine(Rotation(GameObject.Find("Small Cuboid 1 (Clone)").transform, new Vector3(0, 0, 0), 0.1f));
 								StartCoroutine(Rotation(GameObject.Find("Small Cuboid 2 (Clone)").transform, new Vector3(0, 0, 0), 0.1f));
 							}
 						}
-						if (!(touch3.position.x <= Screen.width / 2)) {
-							if (touch3.phase == TouchPhase.Began) {
+						if (!(touch.position.x <= Screen.width / 2)) {
+							if (touch.phase == TouchPhase.Began) {
 								StartCoroutine(Rotation(GameObject.Find("Small Cuboid 1 (Clone)").transform, new Vector3(0, 0, -25), 0.1f));
 								StartCoroutine(Rotation(GameObject.Find("Small Cuboid 2 (Clone)").transform, new Vector3(0, 0, -25), 0.1f));
 							}
-							if (touch3.phase == TouchPhase.Ended) {
+							if (touch.phase == TouchPhase.Ended) {
 								StartCoroutine(Rotation(GameObject.Find("Small Cuboid 1 (Clone)").transform, new Vector3(0, 0, 0), 0.1f));
 								StartCoroutine(Rotation(GameObject.Find("Small Cuboid 2 (Clone)").transform, new Vector3(0, 0, 0), 0.1f));
 							}
@@ -199,14 +195,12 @@ public class Tutorial : MonoBehaviour
 					}
 					// Both side platform clones are held at fixed x positions every frame so the
 					// tilting coroutines cannot move them sideways.
-					float num4 = -9.240073f;
-					Vector3 vector3 = GameObject.Find("Small Cuboid 1 (Clone)").transform.position;
-					vector3.x = num4;
-					GameObject.Find("Small Cuboid 1 (Clone)").transform.position = vector3;
-					float num5 = 9.055124f;
-					Vector3 vector4 = GameObject.Find("Small Cuboid 2 (Clone)").transform.position;
-					vector4.x = num5;
-					GameObject.Find("Small Cuboid 2 (Clone)").transform.position = vector4;
+					Vector3 small_cuboid_1_position = GameObject.Find("Small Cuboid 1 (Clone)").transform.position;
+					small_cuboid_1_position.x = -9.240073f;
+					GameObject.Find("Small Cuboid 1 (Clone)").transform.position = small_cuboid_1_position;
+					Vector3 small_cuboid_2_position = GameObject.Find("Small Cuboid 2 (Clone)").transform.position;
+					small_cuboid_2_position.x = 9.055124f;
+					GameObject.Find("Small Cuboid 2 (Clone)").transform.position = small_cuboid_2_position;
 					GUI.Label(new Rect(Screen.width / 17, Screen.height / 4, 1000, 500), "Touch the device on the left and right sides to tilt\nthe secondary platforms left and right respectively");
 					gui_skin_3.label.fixedWidth = Screen.width / 1;
 					gui_skin_3.label.fixedHeight = Screen.height / 5;
@@ -214,14 +208,12 @@ public class Tutorial : MonoBehaviour
 					GUI.DrawTexture(new Rect(Screen.width / 1.3f, Screen.height / 2.3f, Screen.width / 5, Screen.height / 4.5f), touch_icon);
 					GUI.DrawTexture(new Rect(Screen.width / 40, Screen.height / 2.3f, Screen.width / 5, Screen.height / 4.5f), touch_icon_inverted);
 					if (GUI.Button(new Rect(Screen.width / 2.8f, Screen.height / 1.45f, Screen.width / 3.5f, Screen.height / 10), "Okay, Got It !")) {
-						int num6 = -100;
-						Vector3 vector5 = GameObject.Find("Small Cuboid 1 (Clone)").transform.position;
-						vector5.x = num6;
-						GameObject.Find("Small Cuboid 1 (Clone)").transform.position = vector5;
-						int num7 = -100;
-						Vector3 vector6 = GameObject.Find("Small Cuboid 2 (Clone)").transform.position;
-						vector6.x = num7;
-						GameObject.Find("Small Cuboid 2 (Clone)").transform.position = vector6;
+						Vector3 small_cuboid_1_hidden = GameObject.Find("Small Cuboid 1 (Clone)").transform.position;
+						small_cuboid_1_hidden.x = -100;
+						GameObject.Find("Small Cuboid 1 (Clone)").transform.position = small_cuboid_1_hidden;
+						Vector3 small_cuboid_2_hidden = GameObject.Find("Small Cuboid 2 (Clone)").transform.position;
+						small_cuboid_2_hidden.x = -100;
+						GameObject.Find("Small Cuboid 2 (Clone)").transform.position = small_cuboid_2_hidden;
 						secondary_platform_instruction = false;
 						ball_instruction = true;
 					}
@@ -232,10 +224,9 @@ public class Tutorial : MonoBehaviour
 					GameObject.Find("Small Cuboid 1").transform.rotation = Quaternion.Euler(0, 0, 0);
 					GameObject.Find("Small Cuboid 2").transform.rotation = Quaternion.Euler(0, 0, 0);
 					if (instantiate_ball) {
-						int num8 = -100;
-						Vector3 vector7 = GameObject.Find("Transparent Plane").transform.position;
-						vector7.x = num8;
-						GameObject.Find("Transparent Plane").transform.position = vector7;
+						Vector3 plane_position = GameObject.Find("Transparent Plane").transform.position;
+						plane_position.x = -100;
+						GameObject.Find("Transparent Plane").transform.position = plane_position;
 						// The saved value from 1 to 4 picks the ball colour, with red as the
 						// default, and instantiate_ball is cleared so only one ball spawns.
 						if (PlayerPrefs.GetInt("tutorial random balls instantiate", 1) == 1) red_ball_tutorial = true;
@@ -267,10 +258,9 @@ public class Tutorial : MonoBehaviour
 					// cleared here, so the prompt appears one second after the first call.
 					StartCoroutine(Wait_For_1_Seconds());
 					if (wait_for_2_seconds) {
-						int num9 = 0;
-						Vector3 vector8 = GameObject.Find("Transparent Plane").transform.position;
-						vector8.x = num9;
-						GameObject.Find("Transparent Plane").transform.position = vector8;
+						Vector3 plane_position = GameObject.Find("Transparent Plane").transform.position;
+						plane_position.x = 0;
+						GameObject.Find("Transparent Plane").transform.position = plane_position;
 						// The ball is frozen while the prompt is shown and released when the
 						// prompt is dismissed.
 						clone.GetComponent<Rigidbody>().isKinematic = true;
@@ -287,10 +277,9 @@ public class Tutorial : MonoBehaviour
 				// After all three steps are done the plane is moved away and the free trial
 				// starts.
 				if (!ball_instruction && !main_platform_instruction && !secondary_platform_instruction) {
-					int num10 = -100;
-					Vector3 vector9 = GameObject.Find("Transparent Plane").transform.position;
-					vector9.x = num10;
-					GameObject.Find("Transparent Plane").transform.position = vector9;
+					Vector3 plane_position = GameObject.Find("Transparent Plane").transform.position;
+					plane_position.x = -100;
+					GameObject.Find("Transparent Plane").transform.position = plane_position;
 					play_trial = true;
 				}
 				// A score of -1 marks a failed trial; it is reset to 0 and a respawn is flagged

@@ -53,7 +53,6 @@ public class Menu : MonoBehaviour {
 		Movement(this.menu_statistics_button, new Vector3(0f, this.menu_statistics_button.transform.position.y, this.menu_statistics_button.transform.position.z), 1f);
 		Movement(this.menu_play_button, new Vector3(0f, this.menu_play_button.transform.position.y, this.menu_play_button.transform.position.z), 1f);
 		Movement(this.menu_exit_button, new Vector3(0f, this.menu_exit_button.transform.position.y, this.menu_exit_button.transform.position.z), 1f);
-		return;
 	}
 	
 	public virtual void Update() {
@@ -112,7 +111,6 @@ public class Menu : MonoBehaviour {
 				} 
 			}
 		}
-		return;
 	}
 	
 	/// <summary>
@@ -120,19 +118,16 @@ public class Menu : MonoBehaviour {
 	/// </summary>
 	public virtual void Movement(GameObject gameobject, Vector3 vector, float time) {
 		iTween.MoveTo(gameobject, vector, time);
-		return;
 	}
 	
 	public virtual IEnumerator Play_Movement(GameObject gameobject, Vector3 vector, float time) {
 		yield return new WaitForSeconds(1f);
 		iTween.MoveTo(gameobject, vector, time);
-		yield break;
 	}
 	
 	public virtual IEnumerator PlayScene() {
 		yield return new WaitForSeconds(1.5f);
 		Application.LoadLevel("Play Scene");
-		yield break;
 	}
 	
 	public virtual IEnumerator Rotation(Transform thisTransform, Vector3 degrees, float time) {
@@ -148,7 +143,6 @@ public class Menu : MonoBehaviour {
 			thisTransform.rotation = Quaternion.Slerp(startRotation, endRotation, t);
 			yield return null;
 		}
-		yield break;
 	}
 	
 	public virtual IEnumerator PlayVariable() {
@@ -179,7 +173,6 @@ public class Menu : MonoBehaviour {
 			Play.play = true;
 			GameObject.Find("Countdown Finish Beep").audio.Play();
 		} 
-		yield break;
 	}
 	
 	public virtual IEnumerator Options_Scene() {
@@ -187,14 +180,12 @@ public class Menu : MonoBehaviour {
 		// Music_Volume reads this flag to decide whether to draw the slider.
 		yield return new WaitForSeconds(0.8f);
 		options = true;
-		yield break;
 	}
 	
 	public virtual IEnumerator Statistics_Scene() {
 		// Raised 0.9 s after the click, as a static flag for other scripts to poll.
 		yield return new WaitForSeconds(0.9f);
 		statistics = true;
-		yield break;
 	}
 	
 	/// <summary>
@@ -233,6 +224,5 @@ public class Menu : MonoBehaviour {
 		// the options or statistics state would carry over from the previous scene.
 		options = false;
 		statistics = false;
-		return;
 	}
 }

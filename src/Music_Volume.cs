@@ -74,7 +74,6 @@ public class Music_Volume : MonoBehaviour {
 				Instantiate(GameObject.Find("Exit Button"), new Vector3(0f, -2.3f, 1f), Quaternion.Euler(90f, 180f, 0f));
 			}
 		}
-		return;
 	}
 	
 	public virtual void OnGUI() {
@@ -101,12 +100,10 @@ public class Music_Volume : MonoBehaviour {
 				PlayerPrefs.SetFloat("music volume", music_volume_slider_value);
 			} 
 		} 
-		return;
 	}
 	
 	public virtual void Movement(GameObject gameobject, Vector3 vector, float time) {
 		iTween.MoveTo(gameobject, vector, time);
-		return;
 	}
 	
 	public virtual void Main() {
@@ -140,6 +137,5 @@ public class Music_Volume : MonoBehaviour {
 		// On the first run, with no saved value, the volume defaults to the slider maximum of
 		// 0.75.
 		music_volume_slider_value = PlayerPrefs.GetFloat("music volume", 0.750f);
-		return;
 	}
 }

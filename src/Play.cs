@@ -168,9 +168,6 @@ public class Play : UnityEngine.MonoBehaviour
 	[NonSerialized]
 	public static Single difficulty_time;
 
-	static Play() {
-	}
-
 	/// <summary>
 	/// Games are counted per difficulty only on a fresh launch, that is, when none of the three
 	/// "restarting from" flags is set. Medium defaults to 1 when its key is missing, so a player

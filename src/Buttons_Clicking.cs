@@ -254,7 +254,7 @@ public class Buttons_Clicking : MonoBehaviour
 							Tutorial_Toggle_Slider.tutorial_on = true;
 							Tutorial.main_platform_instruction = true;
 							Tutorial.got_it = false;
-							Tutorial.wait_for_2_seconds = false;
+							Tutorial.wait_for_1_second = false;
 							Tutorial.instantiate_ball = true;
 							Tutorial.secondary_platform_instruction = false;
 							Tutorial.ball_instruction = false;

@@ -1160,7 +1160,7 @@ public class Play : UnityEngine.MonoBehaviour
 			// value.
 			if (score_int == -1)
 			{
-				StartCoroutine_Auto(Wait_For_1_Second());
+				StartCoroutine_Auto(Wait_For_Half_A_Second());
 			}
 		}
 		if (score_int > 0)
@@ -1382,9 +1382,9 @@ public class Play : UnityEngine.MonoBehaviour
 	}
 
 	/// <summary>
-	/// Despite the name, the delay is 0.5 s, and then the final score text is written.
+	/// After half a second, the final score text is written.
 	/// </summary>
-	public virtual System.Collections.IEnumerator Wait_For_1_Second()
+	public virtual System.Collections.IEnumerator Wait_For_Half_A_Second()
 	{
 		yield return new UnityEngine.WaitForSeconds(0.5f);
 		((UnityEngine.TextMesh)UnityEngine.GameObject.Find("Game Over Score(Clone)").GetComponent(typeof(UnityEngine.TextMesh))).text = ("Score : " + score_int);

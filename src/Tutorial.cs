@@ -23,7 +23,7 @@ public class Tutorial : MonoBehaviour
 
 	public static bool instantiate_ball;
 
-	public static bool wait_for_2_seconds;
+	public static bool wait_for_1_second;
 
 	public static bool play_trial;
 
@@ -256,8 +256,8 @@ public class Tutorial : MonoBehaviour
 					}
 					// This starts a new coroutine on every GUI pass, and the flag it sets is never
 					// cleared here, so the prompt appears one second after the first call.
-					StartCoroutine(Wait_For_1_Seconds());
-					if (wait_for_2_seconds) {
+					StartCoroutine(Wait_For_1_Second());
+					if (wait_for_1_second) {
 						Vector3 plane_position = GameObject.Find("Transparent Plane").transform.position;
 						plane_position.x = 0;
 						GameObject.Find("Transparent Plane").transform.position = plane_position;
@@ -339,10 +339,10 @@ public class Tutorial : MonoBehaviour
 		}
 	}
 
-	public virtual IEnumerator Wait_For_1_Seconds()
+	public virtual IEnumerator Wait_For_1_Second()
 	{
 		yield return new WaitForSeconds(1);
-		wait_for_2_seconds = true;
+		wait_for_1_second = true;
 	}
 
 	/// <summary>
@@ -355,7 +355,7 @@ public class Tutorial : MonoBehaviour
 		secondary_platform_instruction = false;
 		ball_instruction = false;
 		instantiate_ball = true;
-		wait_for_2_seconds = false;
+		wait_for_1_second = false;
 		play_trial = false;
 		try_again = false;
 		repeated_instantiate = false;

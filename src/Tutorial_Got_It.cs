@@ -8,7 +8,7 @@ public class Tutorial_Got_It : UnityEngine.MonoBehaviour
     public UnityEngine.GUISkin gui_skin_3;
 
     /// <summary>
-    /// Set only by Wait_For_2_Seconds here; the reset path clears Tutorial.wait_for_2_seconds, not
+    /// Set only by Wait_For_2_Seconds here; the reset path clears Tutorial.wait_for_1_second, not
     /// this field.
     /// </summary>
     [System.NonSerialized]
@@ -82,7 +82,7 @@ public class Tutorial_Got_It : UnityEngine.MonoBehaviour
                 Tutorial_Toggle_Slider.tutorial_on = true;
                 Tutorial.main_platform_instruction = true;
                 Tutorial.got_it = false;
-                Tutorial.wait_for_2_seconds = false;
+                Tutorial.wait_for_1_second = false;
                 Tutorial.instantiate_ball = true;
                 Tutorial.secondary_platform_instruction = false;
                 Tutorial.ball_instruction = false;
